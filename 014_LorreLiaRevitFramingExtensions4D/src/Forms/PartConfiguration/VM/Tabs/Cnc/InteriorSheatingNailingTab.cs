@@ -1,0 +1,37 @@
+using LorreLia.CollectionExtensions;
+using LorreLia.CommonControls.UI.TreeConfiguration.Classes;
+using LorreLia.CommonControls.UI.TreeConfiguration.Interfaces;
+using LorreLia.Revit.FramingExtensions4D.Classes.CNC;
+using LorreLia.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
+using LorreLia.Revit.FramingExtensions4D.Classes.Utils;
+using LorreLia.Revit.FramingExtensions4D.Classes.SheathingLayout.BaseControlVM;
+
+namespace LorreLia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
+{
+    /// <summary>
+    /// Interior sheathing nailing tab, whose captions come from localization keys and defaults
+    /// given by the caller.
+    /// </summary>
+    public class InteriorSheatingNailingTab : MouseMoveChangeImageTabBase
+    {
+        /// <summary>
+        /// Each default is used only when its key has no localized text.
+        /// </summary>
+        public InteriorSheatingNailingTab(string displayNameMlCode, string displayNameDefault, string groupBoxNameMlCode, string groupBoxNameDefault)
+        {
+            TAG = "InteriorSheatingNailingTab";
+            DisplayName = FramingLocalizationUtils.GetString(displayNameMlCode, displayNameDefault);
+            GroupBoxDisplayName = FramingLocalizationUtils.GetString(groupBoxNameMlCode, groupBoxNameDefault);
+
+            /* Path to images */
+            BaseImagePath = "pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\CNC\\";
+            // The same nailing preview as the exterior tab and the general CNC nailing tab.
+            BaseImageName = "CNC_Nailing_Tab1";
+            SetDefaultImages();
+        }
+
+        public void RefreshTabImages(AdvancedConfigVM settings)
+        {
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using LorreLia.CommonControls.UI.TreeConfiguration.Classes;
+using LorreLia.CommonControls.UI.TreeConfiguration.Interfaces;
+using LorreLia.Revit.FramingExtensions4D.Classes.Sheathing.Settings;
+using LorreLia.Revit.FramingExtensions4D.Classes.Utils;
+using LorreLia.Revit.FramingExtensions4D.Classes.SheathingLayout.BaseControlVM;
+using LorreLia.Revit.FramingExtensions4D.Forms.SheathingMark.Configuration;
+
+namespace LorreLia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
+{
+    /// <summary>
+    /// Outer sheathing tab in the sheathing mark group.
+    /// </summary>
+    public class SheatingMarkOuterTabProvider : MouseMoveChangeImageTabBase
+    {
+        public SheatingMarkOuterTabProvider()
+        {
+            // Shared with the inner mark tab, so the tag names the group and not the side.
+            TAG = "SheatingMarkTab";
+            // The empty fallback leaves the caption blank when the key is missing from
+            // localization.
+            DisplayName = FramingLocalizationUtils.GetString("globalCaptionOuterSheating", "");
+
+            /* Path to images */
+            BaseImagePath = "pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\SheathingLayout\\";
+            // The Tab2 image is shared by every outer layout tab.
+            BaseImageName = "Sheathing_LayoutTree_Tab2";
+            SetDefaultImages();
+        }
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+        }
+    }
+}
