@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+
+namespace Ac.Products
+{
+    /// <summary> A product component with its key and value parameters. </summary>
+    public class Component
+    {
+        public List<Parameter> Parameters { get; set; } = new List<Parameter>();
+    }
+
+    public class Parameter
+    {
+        public string Key { get; set; }
+        public string Value { get; set; }
+    }
+}
