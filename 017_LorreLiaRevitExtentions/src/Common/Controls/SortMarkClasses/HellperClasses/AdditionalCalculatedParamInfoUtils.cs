@@ -1,10 +1,8 @@
 using LorreLia.BimCore.Enums;
-using LorreLia.BimCore.Models;
 using LorreLia.BimCore.Models.Parameters;
 using LorreLia.Revit.Extentions.Utilities;
 using Autodesk.Revit.DB;
 using ParameterInfo = LorreLia.ElementExtentions.ParameterInfo;
-using DocData = LorreLia.Revit.Extentions.Utilities.DocData;
 
 namespace LorreLia.Revit.Extentions.Common.Controls.SortMarkClasses.HellperClasses
 {

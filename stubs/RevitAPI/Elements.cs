@@ -1,0 +1,165 @@
+// Stand-in for Autodesk Revit's API (RevitAPI.dll): documents, elements and their lookups, kept in
+// memory. The host CAD system is not rebuilt.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Autodesk.Revit.DB
+{
+    public class ElementId : IComparable<ElementId>
+    {
+        public ElementId(int id) => IntegerValue = id;
+        public ElementId(long id) => IntegerValue = (int)id;
+        public ElementId(BuiltInCategory category) => IntegerValue = (int)category;
+
+        public static ElementId InvalidElementId => new ElementId(-1);
+        public int IntegerValue { get; }
+        public long Value => IntegerValue;
+
+        public static bool operator ==(ElementId a, ElementId b) => a is null ? b is null : a.Equals(b);
+        public static bool operator !=(ElementId a, ElementId b) => !(a == b);
+        public override bool Equals(object obj) => obj is ElementId other && other.IntegerValue == IntegerValue;
+        public override int GetHashCode() => IntegerValue;
+        public int CompareTo(ElementId other) => IntegerValue.CompareTo(other.IntegerValue);
+        public override string ToString() => IntegerValue.ToString();
+    }
+
+    public class Document
+    {
+        private readonly List<Element> _elements = new List<Element>();
+        private int _nextId = 1000;
+
+        public string Title { get; set; } = "Project";
+        public View ActiveView { get; set; }
+
+        public IEnumerable<Element> Elements => _elements;
+
+        internal ElementId Add(Element element)
+        {
+            _elements.Add(element);
+            return new ElementId(_nextId++);
+        }
+
+        public Element GetElement(ElementId id) => _elements.FirstOrDefault(e => e.Id == id);
+        public Element GetElement(string uniqueId) => _elements.FirstOrDefault(e => e.UniqueId == uniqueId);
+    }
+
+    public class Element
+    {
+        public Element(Document document)
+        {
+            Document = document;
+            UniqueId = Guid.NewGuid().ToString();
+            Id = document.Add(this);
+        }
+
+        public Document Document { get; }
+        public ElementId Id { get; }
+        public string UniqueId { get; }
+        public virtual string Name { get; set; } = "";
+        public Category Category { get; set; }
+        public Location Location { get; set; }
+
+        public ElementId GetTypeId() => TypeId ?? ElementId.InvalidElementId;
+        public ElementId TypeId { get; set; }
+    }
+
+    public class ElementType : Element
+    {
+        public ElementType(Document document) : base(document) { }
+        public string FamilyName { get; set; } = "";
+    }
+
+    public class FamilySymbol : ElementType
+    {
+        public FamilySymbol(Document document) : base(document) { }
+    }
+
+    public class Category
+    {
+        public Category(BuiltInCategory category, string name)
+        {
+            Id = new ElementId(category);
+            Name = name;
+        }
+
+        public ElementId Id { get; }
+        public string Name { get; }
+        public BuiltInCategory BuiltInCategory => (BuiltInCategory)Id.IntegerValue;
+    }
+
+    public enum BuiltInCategory
+    {
+        INVALID = -1,
+        OST_Walls = -2000011,
+        OST_Floors = -2000032,
+        OST_Roofs = -2000035,
+        OST_Doors = -2000023,
+        OST_Windows = -2000014,
+        OST_GenericModel = -2000151,
+        OST_Assemblies = -2000267,
+        OST_StructuralFraming = -2001320,
+        OST_StructuralColumns = -2001330,
+        OST_StructuralTruss = -2001336,
+        OST_Dimensions = -2000260,
+    }
+
+    public enum StorageType
+    {
+        None,
+        Integer,
+        Double,
+        String,
+        ElementId,
+    }
+
+    public abstract class Location { }
+
+    public class LocationCurve : Location
+    {
+        public LocationCurve(Curve curve) => Curve = curve;
+        public Curve Curve { get; set; }
+    }
+
+    public class LocationPoint : Location
+    {
+        public LocationPoint(XYZ point) => Point = point;
+        public XYZ Point { get; set; }
+    }
+
+    public class FilteredElementCollector : IEnumerable<Element>
+    {
+        private IEnumerable<Element> _elements;
+
+        public FilteredElementCollector(Document document) => _elements = document.Elements.ToList();
+
+        public FilteredElementCollector OfClass(Type type) => Where(type.IsInstanceOfType);
+        public FilteredElementCollector OfCategory(BuiltInCategory category) => OfCategoryId(new ElementId(category));
+        public FilteredElementCollector OfCategoryId(ElementId categoryId) => Where(e => e.Category?.Id == categoryId);
+        public FilteredElementCollector WhereElementIsNotElementType() => Where(e => !(e is ElementType));
+        public FilteredElementCollector WhereElementIsElementType() => Where(e => e is ElementType);
+
+        public IList<Element> ToElements() => _elements.ToList();
+        public ICollection<ElementId> ToElementIds() => _elements.Select(e => e.Id).ToList();
+        public Element FirstElement() => _elements.FirstOrDefault();
+        public int GetElementCount() => _elements.Count();
+
+        public IEnumerator<Element> GetEnumerator() => _elements.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+
+        private FilteredElementCollector Where(Func<Element, bool> predicate)
+        {
+            _elements = _elements.Where(predicate).ToList();
+            return this;
+        }
+    }
+}
+
+namespace Autodesk.Revit.DB
+{
+    public class View : Element
+    {
+        public View(Document document) : base(document) { }
+    }
+}
