@@ -1,20 +1,9 @@
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
-using LorreLia.Common.Collections.NullLogic.CollectionExtensions;
 using LorreLia.ElementExtentions;
-using LorreLia.BimCore.Geometry.Interfaces;
 using LorreLia.Common.ValueProviders.Implementations;
-using LorreLia.Revit.FramingDimensioning.BusinessLogic.Filtering.ClickFilters;
-using LorreLia.Revit.FramingDimensioning.BusinessLogic.Filtering.Criteria;
-using LorreLia.ElementExtentions.Repositories;
-using LorreLia.Revit.FramingDimensioning.BusinessLogic.Filtering.Filters;
 using LorreLia.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
 using LorreLia.Revit.FramingDimensioning.DataAccess.Repositories;
-using LorreLia.Revit.FramingDimensioning.BusinessLogic.Mappers.DimensionRefs;
-using LorreLia.Utilities.Measurement;
-using LorreLia.Revit.Extentions.Geometry;
-using LorreLia.ElementUtils.Provider;
-using LorreLia.ElementUtils.ProviderImplementation;
 
 namespace LorreLia.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasurers
 {

@@ -12,5 +12,7 @@ namespace LorreLia.ElementUtils
         {
             return new FilteredElementCollector(doc).OfClass(type).ToElements().ToList();
         }
+
+        public static Element GetElement(Document doc, ElementId id) => doc.GetElement(id);
     }
 }

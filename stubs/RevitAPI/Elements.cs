@@ -32,6 +32,7 @@ namespace Autodesk.Revit.DB
 
         public string Title { get; set; } = "Project";
         public View ActiveView { get; set; }
+        public Creation.Document Create => new Creation.Document(this);
 
         public IEnumerable<Element> Elements => _elements;
 
@@ -43,6 +44,7 @@ namespace Autodesk.Revit.DB
 
         public Element GetElement(ElementId id) => _elements.FirstOrDefault(e => e.Id == id);
         public Element GetElement(string uniqueId) => _elements.FirstOrDefault(e => e.UniqueId == uniqueId);
+        public Element GetElement(Reference reference) => GetElement(reference.ElementId);
     }
 
     public class Element
@@ -59,10 +61,59 @@ namespace Autodesk.Revit.DB
         public string UniqueId { get; }
         public virtual string Name { get; set; } = "";
         public Category Category { get; set; }
-        public Location Location { get; set; }
+        private Location _location;
+
+        public Location Location
+        {
+            get => _location;
+            set
+            {
+                _location = value;
+                if (value is LocationCurve locationCurve)
+                    locationCurve.Curve.Owner = this;
+            }
+        }
 
         public ElementId GetTypeId() => TypeId ?? ElementId.InvalidElementId;
         public ElementId TypeId { get; set; }
+        public ElementId AssemblyInstanceId { get; set; } = ElementId.InvalidElementId;
+
+        private readonly Dictionary<string, Parameter> _parameters = new Dictionary<string, Parameter>();
+        private readonly List<ExtensibleStorage.Entity> _entities = new List<ExtensibleStorage.Entity>();
+
+        public Parameter LookupParameter(string name) => _parameters.TryGetValue(name, out var p) ? p : null;
+        internal void AddParameter(Parameter parameter) => _parameters[parameter.Definition.Name] = parameter;
+
+        public void SetEntity(ExtensibleStorage.Entity entity) => _entities.Add(entity);
+        public IList<Guid> GetEntitySchemaGuids() => _entities.Select(e => e.SchemaGUID).ToList();
+    }
+
+    public class Parameter
+    {
+        private double _value;
+
+        /// <summary> Stand-in constructor: a parameter of the element with a value. </summary>
+        public Parameter(Element element, string name, double value)
+        {
+            Definition = new Definition(name);
+            _value = value;
+            element.AddParameter(this);
+        }
+
+        public Definition Definition { get; }
+        public StorageType StorageType => StorageType.Double;
+        public double AsDouble() => _value;
+        public bool Set(double value)
+        {
+            _value = value;
+            return true;
+        }
+    }
+
+    public class Definition
+    {
+        public Definition(string name) => Name = name;
+        public string Name { get; }
     }
 
     public class ElementType : Element

@@ -45,7 +45,12 @@ namespace Autodesk.Revit.DB
     {
         protected XYZ[] EndPoints;
 
+        internal Element Owner;
+
         public XYZ GetEndPoint(int index) => EndPoints[index];
+
+        /// <summary> A reference to the end of the element curve; null for a curve that belongs to no element. </summary>
+        public Reference GetEndPointReference(int index) => Owner == null ? null : new Reference(Owner.Id, EndPoints[index]);
         public double Length => EndPoints[0].DistanceTo(EndPoints[1]);
         public abstract Curve CreateTransformed(Transform transform);
     }

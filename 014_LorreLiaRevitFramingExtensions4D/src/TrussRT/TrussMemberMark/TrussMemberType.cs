@@ -1,4 +1,4 @@
-using LorreLia.Revit.Extentions.Common.Controls.Modify2MenuCommands.OrientationForm;
+using Localized = LorreLia.SplitExtentions.HelperClasses.LocalizedAttributeSplitExtensions;
 
 namespace LorreLia.Revit.FramingExtensions4D.TrussRT.TrussMemberMark
 {

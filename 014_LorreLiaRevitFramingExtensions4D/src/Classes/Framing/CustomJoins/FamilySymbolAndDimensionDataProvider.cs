@@ -1,4 +1,3 @@
-using LorreLia.Revit.FramingDimensioning.Models.KdsFramingDimensionData;
 using LorreLia.Revit.FramingExtensions4D.Classes.Framing.Symbols;
 using LorreLia.Revit.FramingExtensions4D.Classes.Joins.CustomFramingJoins.Model;
 using Autodesk.Revit.DB;

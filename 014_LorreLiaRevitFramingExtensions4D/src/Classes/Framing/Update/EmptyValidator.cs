@@ -13,3 +13,12 @@ namespace LorreLia.Revit.FramingExtensions4D.Classes.Framing.Update
         }
     }
 }
+
+namespace LorreLia.Revit.FramingExtensions4D.Classes.Framing.Update
+{
+    /// <summary> Decides whether an opening's curve takes part in the frame. </summary>
+    public interface IOpeningCurveValidator
+    {
+        bool IsCurveValidForFrame(Curve c);
+    }
+}

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using LorreLia.Revit.FramingExtensions4D.Classes.Library;
 using LorreLia.Revit.FramingExtensions4D.Classes.Utils;
 using LorreLia.Common.Model;
 using System.ComponentModel;

@@ -1,10 +1,5 @@
 using Ac.Mui;
-using LorreLia.CommonControls.UI.TreeConfiguration.Interfaces;
-using LorreLia.Revit.FramingExtensions4D.Classes.Constructs;
 using LorreLia.Revit.FramingExtensions4D.Classes.Sheathing.Settings;
-using LorreLia.Revit.FramingExtensions4D.Classes.SheathingLayout.BaseControlVM;
-using LorreLia.Revit.FramingExtensions4D.Classes.SheathingLayout.Profiles;
-using LorreLia.Revit.FramingExtensions4D.Forms.SheathingMark.Configuration;
 
 namespace LorreLia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
 {

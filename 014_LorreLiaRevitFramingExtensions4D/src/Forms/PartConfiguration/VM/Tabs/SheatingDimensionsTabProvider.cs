@@ -1,5 +1,5 @@
 using Ac.Mui;
-using LorreLia.Revit.FramingDimensioning.PartDimensioning;
+using LorreLia.Revit.FramingExtensions4D.Classes.Sheathing.Settings;
 
 namespace LorreLia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
 {

@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 using LorreLia.Revit.FramingExtensions4D.Classes.Utils;
-using LorreLia.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Classes.Trees;
 using LorreLia.Wpf.Extensions.EventsHandlers.WeakAction;
 
 namespace LorreLia.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs

@@ -1,23 +1,13 @@
 using Ac.Mui;
-using LorreLia.CollectionExtensions;
 using LorreLia.CommonControls.UI.TreeConfiguration.Classes;
-using GongSolutions.Wpf.DragDrop;
 using Button = System.Windows.Controls.Button;
 using System.Windows;
 using System.Windows.Controls;
-using LorreLia.CommonControls.Checkbox;
-using LorreLia.CommonControls.Extensions;
-using LorreLia.CommonControls.ProgressBar.Interfaces;
-using LorreLia.CommonControls.UI.DataGridConverters;
-using LorreLia.CommonControls.UI.TreeConfiguration.Interfaces;
 using LorreLia.Revit.FramingExtensions4D.Classes.CNC;
 using LorreLia.Revit.FramingExtensions4D.Classes.Sheathing.Settings;
 using LorreLia.Revit.FramingExtensions4D.Classes.Utils;
-using LorreLia.Revit.FramingExtensions4D.Classes.SheathingLayout.BaseControlVM;
-using LorreLia.Revit.FramingExtensions4D.Forms.SheathingMark.Configuration;
 using LorreLia.Wpf.Extensions.EventsHandlers.WeakAction;
 using LorreLia.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
-using LorreLia.Revit.FramingExtensions4D.Classes.Connections;
 
 namespace LorreLia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
 {

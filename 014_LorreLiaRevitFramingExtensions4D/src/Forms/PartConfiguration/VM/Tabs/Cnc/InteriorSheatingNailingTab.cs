@@ -1,10 +1,7 @@
-using LorreLia.CollectionExtensions;
 using LorreLia.CommonControls.UI.TreeConfiguration.Classes;
-using LorreLia.CommonControls.UI.TreeConfiguration.Interfaces;
 using LorreLia.Revit.FramingExtensions4D.Classes.CNC;
 using LorreLia.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using LorreLia.Revit.FramingExtensions4D.Classes.Utils;
-using LorreLia.Revit.FramingExtensions4D.Classes.SheathingLayout.BaseControlVM;
 
 namespace LorreLia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
 {

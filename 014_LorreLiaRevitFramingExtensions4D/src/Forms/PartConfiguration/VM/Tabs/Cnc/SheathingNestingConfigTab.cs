@@ -1,6 +1,4 @@
-using LorreLia.CollectionExtensions;
 using LorreLia.CommonControls.UI.TreeConfiguration.Classes;
-using LorreLia.CommonControls.UI.TreeConfiguration.Interfaces;
 using LorreLia.Revit.FramingExtensions4D.Classes.CNC;
 using LorreLia.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using LorreLia.Revit.FramingExtensions4D.Classes.Utils;

@@ -1,7 +1,5 @@
 using LorreLia.CommonControls.UI.TreeConfiguration.Classes;
 using LorreLia.Revit.FramingExtensions4D.Classes.Sheathing.Settings;
-using LorreLia.Revit.FramingExtensions4D.Classes.SheathingLayout.BaseControlVM;
-using LorreLia.Revit.FramingExtensions4D.Forms.SheathingMark.Configuration;
 using Ac.Mui;
 
 namespace LorreLia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.F

@@ -2,8 +2,6 @@ using Ac.Mui;
 using System.Text;
 using LorreLia.CommonControls.UI.TreeConfiguration.Classes;
 using LorreLia.Revit.FramingExtensions4D.Classes.Sheathing.Settings;
-using LorreLia.Revit.FramingExtensions4D.Classes.SheathingLayout.BaseControlVM;
-using LorreLia.Revit.FramingExtensions4D.Forms.SheathingMark.Configuration;
 
 namespace LorreLia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.L
 {

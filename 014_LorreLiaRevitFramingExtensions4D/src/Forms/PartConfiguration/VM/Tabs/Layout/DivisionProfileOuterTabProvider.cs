@@ -1,9 +1,6 @@
 using LorreLia.CommonControls.UI.TreeConfiguration.Classes;
-using LorreLia.CommonControls.UI.TreeConfiguration.Interfaces;
 using LorreLia.Revit.FramingExtensions4D.Classes.Sheathing.Settings;
 using LorreLia.Revit.FramingExtensions4D.Classes.Utils;
-using LorreLia.Revit.FramingExtensions4D.Classes.SheathingLayout.BaseControlVM;
-using LorreLia.Revit.FramingExtensions4D.Forms.SheathingMark.Configuration;
 
 namespace LorreLia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
 {

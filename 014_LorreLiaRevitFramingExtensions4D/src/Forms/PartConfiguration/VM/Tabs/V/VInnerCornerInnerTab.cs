@@ -1,9 +1,6 @@
 using System.Text;
 using Ac.Mui;
-using LorreLia.Revit.FramingExtensions4D.Classes.Constructs;
 using LorreLia.Revit.FramingExtensions4D.Classes.Sheathing.Settings;
-using LorreLia.Revit.FramingExtensions4D.Classes.SheathingLayout.BaseControlVM.SettingsVM;
-using SynthesisGeometry;
 
 namespace LorreLia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.V
 {
