@@ -214,3 +214,17 @@ namespace Autodesk.Revit.DB
         public View(Document document) : base(document) { }
     }
 }
+
+namespace Autodesk.Revit.DB
+{
+    public static class LabelUtils
+    {
+        /// <summary> The category's name from its value: OST_StructuralFraming gives "Structural Framing"; an invalid category throws. </summary>
+        public static string GetLabelFor(BuiltInCategory category)
+        {
+            if (category == BuiltInCategory.INVALID || !Enum.IsDefined(typeof(BuiltInCategory), category))
+                throw new ArgumentException("The category is not valid.", nameof(category));
+            return System.Text.RegularExpressions.Regex.Replace(category.ToString().Substring(4), "(?<=[a-z])(?=[A-Z])", " ");
+        }
+    }
+}

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
 using LorreLia.BimTreeCore.UI.Grouping;
-using LorreLia.CollectionExtensions;
 using LorreLia.Common;
 using LorreLia.Wpf.Extensions.Base;
 using LorreLia.Wpf.Preload;
@@ -30,6 +29,7 @@ namespace LorreLia.BimTreeCore.UI.Grouping
 
         private void MainView_Loaded(object sender, RoutedEventArgs e)
         {
+            ((ViewModelBase)DataContext).Close += CloseView;
             ((ViewModelBase)DataContext).ViewLoaded();
             // Detached so ViewLoaded runs only once, even if the window raises Loaded again.
             Loaded -= MainView_Loaded;

@@ -2,7 +2,6 @@ using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Markup;
-using LorreLia.CollectionExtensions;
 using LorreLia.Common;
 using LorreLia.Wpf.Extensions.Base;
 using LorreLia.Wpf.Preload;
@@ -27,6 +26,7 @@ namespace LorreLia.BimTreeCore.UI.ParametersSelection
 
         private void MainView_Loaded(object sender, RoutedEventArgs e)
         {
+            ((ViewModelBase)DataContext).Close += CloseView;
             ((ViewModelBase)DataContext).ViewLoaded();
             Loaded -= MainView_Loaded;
         }

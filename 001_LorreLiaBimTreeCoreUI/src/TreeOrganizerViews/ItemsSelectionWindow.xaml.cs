@@ -19,6 +19,7 @@ namespace LorreLia.BimTreeCore.UI.TreeOrganizerViews
     private void MainView_Loaded(object sender, RoutedEventArgs e)
     {
       WindowStateSettingsHelper.SetFormLocationByMouse(this);
+      ((ViewModelBase)DataContext).Close += CloseView;
       ((ViewModelBase)DataContext).ViewLoaded();
       // Detached after the first run, so placement and ViewLoaded happen once per window.
       Loaded -= MainView_Loaded;
