@@ -4,7 +4,6 @@ using LorreLia.CncUtils.ExportDestination.Model;
 using LorreLia.ElementExtentions;
 using LorreLia.ElementExtentions.StorageClasses.CNC;
 using LorreLia.ElementExtentions.StorageClasses.CNC.DataClasses;
-using LorreLia.Revit.FramingExtensions4D.Classes.DataClasses;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 

@@ -63,6 +63,48 @@ namespace Autodesk.Revit.DB
         public XYZ Direction => (EndPoints[1] - EndPoints[0]).Normalize();
         public XYZ Origin => EndPoints[0];
         public override Curve CreateTransformed(Transform transform) => new Line(transform.OfPoint(EndPoints[0]), transform.OfPoint(EndPoints[1]));
+
+        /// <summary> Overlap with the one point where the two bound lines cross, else Disjoint. </summary>
+        public SetComparisonResult Intersect(Curve curve, out IntersectionResultArray results)
+        {
+            results = new IntersectionResultArray();
+            var p = EndPoints[0];
+            var u = EndPoints[1] - p;
+            var q = curve.GetEndPoint(0);
+            var v = curve.GetEndPoint(1) - q;
+            var w = p - q;
+            double a = u.DotProduct(u), b = u.DotProduct(v), c = v.DotProduct(v), d = u.DotProduct(w), e = v.DotProduct(w);
+            var denominator = a * c - b * b;
+            if (Math.Abs(denominator) < 1e-12)
+                return SetComparisonResult.Disjoint;
+            var t = (b * e - c * d) / denominator;
+            var s = (a * e - b * d) / denominator;
+            var onThis = p + u * t;
+            if (t < -1e-9 || t > 1 + 1e-9 || s < -1e-9 || s > 1 + 1e-9 || !onThis.IsAlmostEqualTo(q + v * s))
+                return SetComparisonResult.Disjoint;
+            results.Append(new IntersectionResult { XYZPoint = onThis });
+            return SetComparisonResult.Overlap;
+        }
+    }
+
+    public enum SetComparisonResult
+    {
+        Disjoint,
+        Overlap,
+    }
+
+    public class IntersectionResult
+    {
+        public XYZ XYZPoint { get; internal set; }
+    }
+
+    public class IntersectionResultArray
+    {
+        private readonly System.Collections.Generic.List<IntersectionResult> _results = new System.Collections.Generic.List<IntersectionResult>();
+
+        public int Size => _results.Count;
+        public void Append(IntersectionResult result) => _results.Add(result);
+        public IntersectionResult get_Item(int index) => _results[index];
     }
 
     public class Transform

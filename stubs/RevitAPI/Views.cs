@@ -139,3 +139,11 @@ namespace Autodesk.Revit.UI.Selection
         bool AllowReference(Reference reference, XYZ position);
     }
 }
+
+namespace Autodesk.Revit.DB.Structure
+{
+    public class Truss : Element
+    {
+        public Truss(Document document) : base(document) { }
+    }
+}

@@ -2,7 +2,6 @@ using System;
 using LorreLia.ElementExtentions;
 using LorreLia.CncWood.Service.CncDataFormat.Implementations.PartProcessing;
 using LorreLia.CncWood.Service.Frame.LayeredFrame.Parsed;
-using LorreLia.GeometryAnalyzer.GeometryParsers.BrickParsers;
 using LorreLia.Common.ValueProviders.Interfaces;
 
 namespace LorreLia.CncWood.Service.CncDataFormat.Implementations.Btlx

@@ -1,5 +1,4 @@
 using LorreLia.CncWood.Service.Frame.LayeredFrame.Parsed;
-using LorreLia.GeometryAnalyzer.GeometryParsers.PartParsers;
 
 namespace LorreLia.CncWood.Service.CncDataFormat.Implementations.Btlx
 {

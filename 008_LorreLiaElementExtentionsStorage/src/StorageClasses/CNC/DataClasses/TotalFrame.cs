@@ -1,0 +1,7 @@
+namespace LorreLia.ElementExtentions.StorageClasses.CNC.DataClasses
+{
+    /// <summary> A whole frame as stored for its CNC export. </summary>
+    public class TotalFrame
+    {
+    }
+}

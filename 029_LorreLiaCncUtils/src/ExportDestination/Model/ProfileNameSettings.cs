@@ -1,0 +1,7 @@
+namespace LorreLia.CncUtils.ExportDestination.Model
+{
+    /// <summary> How profile names are written to the CNC file. </summary>
+    public class ProfileNameSettings
+    {
+    }
+}
