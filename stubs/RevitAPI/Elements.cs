@@ -127,6 +127,11 @@ namespace Autodesk.Revit.DB
         public FamilySymbol(Document document) : base(document) { }
     }
 
+    public class FamilyInstance : Element
+    {
+        public FamilyInstance(Document document) : base(document) { }
+    }
+
     public class Category
     {
         public Category(BuiltInCategory category, string name)
