@@ -6,7 +6,6 @@ namespace LorreLia.Revit.FramingExtensions4D.Classes.Mark.Numbering
     public class NumberingSetupConfiguration
     {
         public string Name { get; set; }
-        public SortAndNumberingConfiguration SortAndNumbering { get; set; }
     }
 
     /// <summary> The steps that elements are sorted and numbered by. </summary>
