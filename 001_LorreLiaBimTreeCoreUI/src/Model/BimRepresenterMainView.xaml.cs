@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Markup;
 using LorreLia.BimTreeCore.Models;
 using LorreLia.Wpf.Extensions.Base;
+using LorreLia.Wpf.Preload;
 
 namespace LorreLia.BimTreeCore.UI.Model
 {
@@ -14,6 +15,7 @@ namespace LorreLia.BimTreeCore.UI.Model
     {
         public BimRepresenterMainView(BimRepresenterModel bimModel)
         {
+            Preloader.Load();
             // Set before InitializeComponent so XAML bindings resolve against bimModel from the
             // start.
             DataContext = bimModel;
