@@ -32,16 +32,3 @@ namespace LorreLia.Revit.FramingExtensions4D.Classes.Framing.CustomJoins
         }
     }
 }
-
-namespace LorreLia.Revit.FramingExtensions4D.Classes.Framing.CustomJoins
-{
-    /// <summary> A member of a custom join after its geometry has been analysed. </summary>
-    public class CustomJoinItemAnalyzed
-    {
-    }
-
-    public interface IFamilySymbolAndDimensionDataProvider
-    {
-        Symbols.FamilySymbolAndDimensionData GetCustomItemSymbol(Joins.CustomFramingJoins.Model.CustomJoinItemWithType groupItem, Document doc, double coreLayerWidth, double connectingLayerWidth);
-    }
-}
