@@ -25,7 +25,7 @@ namespace LorreLia.Example
     {
         private static void Main()
         {
-            var doc = new Document { Title = "Example" };
+            var doc = new Document();
             doc.ActiveView = new View(doc) { Name = "Level 1" };
             var dimensionType = new DimensionType(doc) { Name = "Linear" };
             var framing = new Category(BuiltInCategory.OST_StructuralFraming, "Structural Framing");

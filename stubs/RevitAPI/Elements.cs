@@ -7,10 +7,9 @@ using System.Linq;
 
 namespace Autodesk.Revit.DB
 {
-    public class ElementId : IComparable<ElementId>
+    public class ElementId
     {
         public ElementId(int id) => IntegerValue = id;
-        public ElementId(long id) => IntegerValue = (int)id;
         public ElementId(BuiltInCategory category) => IntegerValue = (int)category;
 
         public static ElementId InvalidElementId => new ElementId(-1);
@@ -21,7 +20,6 @@ namespace Autodesk.Revit.DB
         public static bool operator !=(ElementId a, ElementId b) => !(a == b);
         public override bool Equals(object obj) => obj is ElementId other && other.IntegerValue == IntegerValue;
         public override int GetHashCode() => IntegerValue;
-        public int CompareTo(ElementId other) => IntegerValue.CompareTo(other.IntegerValue);
         public override string ToString() => IntegerValue.ToString();
     }
 
@@ -30,7 +28,6 @@ namespace Autodesk.Revit.DB
         private readonly List<Element> _elements = new List<Element>();
         private int _nextId = 1000;
 
-        public string Title { get; set; } = "Project";
         public View ActiveView { get; set; }
         public Creation.Document Create => new Creation.Document(this);
 
@@ -44,7 +41,6 @@ namespace Autodesk.Revit.DB
 
         public Element GetElement(ElementId id) => _elements.FirstOrDefault(e => e.Id == id);
         public Element GetElement(string uniqueId) => _elements.FirstOrDefault(e => e.UniqueId == uniqueId);
-        public Element GetElement(Reference reference) => GetElement(reference.ElementId);
     }
 
     public class Element
@@ -74,8 +70,6 @@ namespace Autodesk.Revit.DB
             }
         }
 
-        public ElementId GetTypeId() => TypeId ?? ElementId.InvalidElementId;
-        public ElementId TypeId { get; set; }
         public ElementId AssemblyInstanceId { get; set; } = ElementId.InvalidElementId;
 
         private readonly Dictionary<string, Parameter> _parameters = new Dictionary<string, Parameter>();
@@ -90,7 +84,7 @@ namespace Autodesk.Revit.DB
 
     public class Parameter
     {
-        private double _value;
+        private readonly double _value;
 
         /// <summary> Stand-in constructor: a parameter of the element with a value. </summary>
         public Parameter(Element element, string name, double value)
@@ -101,13 +95,7 @@ namespace Autodesk.Revit.DB
         }
 
         public Definition Definition { get; }
-        public StorageType StorageType => StorageType.Double;
         public double AsDouble() => _value;
-        public bool Set(double value)
-        {
-            _value = value;
-            return true;
-        }
     }
 
     public class Definition
@@ -149,16 +137,8 @@ namespace Autodesk.Revit.DB
     {
         INVALID = -1,
         OST_Walls = -2000011,
-        OST_Floors = -2000032,
-        OST_Roofs = -2000035,
-        OST_Doors = -2000023,
-        OST_Windows = -2000014,
-        OST_GenericModel = -2000151,
         OST_Assemblies = -2000267,
         OST_StructuralFraming = -2001320,
-        OST_StructuralColumns = -2001330,
-        OST_StructuralTruss = -2001336,
-        OST_Dimensions = -2000260,
     }
 
     public enum StorageType
@@ -178,12 +158,6 @@ namespace Autodesk.Revit.DB
         public Curve Curve { get; set; }
     }
 
-    public class LocationPoint : Location
-    {
-        public LocationPoint(XYZ point) => Point = point;
-        public XYZ Point { get; set; }
-    }
-
     public class FilteredElementCollector : IEnumerable<Element>
     {
         private IEnumerable<Element> _elements;
@@ -193,13 +167,8 @@ namespace Autodesk.Revit.DB
         public FilteredElementCollector OfClass(Type type) => Where(type.IsInstanceOfType);
         public FilteredElementCollector OfCategory(BuiltInCategory category) => OfCategoryId(new ElementId(category));
         public FilteredElementCollector OfCategoryId(ElementId categoryId) => Where(e => e.Category?.Id == categoryId);
-        public FilteredElementCollector WhereElementIsNotElementType() => Where(e => !(e is ElementType));
-        public FilteredElementCollector WhereElementIsElementType() => Where(e => e is ElementType);
 
         public IList<Element> ToElements() => _elements.ToList();
-        public ICollection<ElementId> ToElementIds() => _elements.Select(e => e.Id).ToList();
-        public Element FirstElement() => _elements.FirstOrDefault();
-        public int GetElementCount() => _elements.Count();
 
         public IEnumerator<Element> GetEnumerator() => _elements.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();

@@ -34,7 +34,6 @@ namespace Autodesk.Revit.DB
         public XYZ Normalize() => this * (1 / GetLength());
         public double DistanceTo(XYZ o) => (this - o).GetLength();
         public bool IsAlmostEqualTo(XYZ o) => DistanceTo(o) < 1e-9;
-        public bool IsAlmostEqualTo(XYZ o, double tolerance) => DistanceTo(o) < tolerance;
 
         public override string ToString() => $"({X:F9}, {Y:F9}, {Z:F9})";
     }
@@ -51,7 +50,6 @@ namespace Autodesk.Revit.DB
 
         /// <summary> A reference to the end of the element curve; null for a curve that belongs to no element. </summary>
         public Reference GetEndPointReference(int index) => Owner == null ? null : new Reference(Owner.Id, EndPoints[index]);
-        public double Length => EndPoints[0].DistanceTo(EndPoints[1]);
         public abstract Curve CreateTransformed(Transform transform);
     }
 
@@ -61,7 +59,6 @@ namespace Autodesk.Revit.DB
 
         public static Line CreateBound(XYZ start, XYZ end) => new Line(start, end);
         public XYZ Direction => (EndPoints[1] - EndPoints[0]).Normalize();
-        public XYZ Origin => EndPoints[0];
         public override Curve CreateTransformed(Transform transform) => new Line(transform.OfPoint(EndPoints[0]), transform.OfPoint(EndPoints[1]));
 
         /// <summary> Overlap with the one point where the two bound lines cross, else Disjoint. </summary>
@@ -102,7 +99,6 @@ namespace Autodesk.Revit.DB
     {
         private readonly System.Collections.Generic.List<IntersectionResult> _results = new System.Collections.Generic.List<IntersectionResult>();
 
-        public int Size => _results.Count;
         public void Append(IntersectionResult result) => _results.Add(result);
         public IntersectionResult get_Item(int index) => _results[index];
     }
@@ -110,7 +106,6 @@ namespace Autodesk.Revit.DB
     public class Transform
     {
         public static Transform Identity => new Transform();
-        public static Transform CreateTranslation(XYZ vector) => new Transform { Origin = vector };
 
         public XYZ Origin { get; set; } = XYZ.Zero;
         public XYZ BasisX { get; set; } = XYZ.BasisX;

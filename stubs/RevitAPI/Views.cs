@@ -24,9 +24,7 @@ namespace Autodesk.Revit.DB
     {
         private readonly List<Reference> _references = new List<Reference>();
 
-        public int Size => _references.Count;
         public void Append(Reference reference) => _references.Add(reference);
-        public Reference get_Item(int index) => _references[index];
         public IEnumerator<Reference> GetEnumerator() => _references.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -99,9 +97,6 @@ namespace Autodesk.Revit.DB.Structure
         Concrete,
         Wood,
         Other,
-        PrecastConcrete,
-        Generic,
-        Aluminum,
     }
 }
 
