@@ -15,7 +15,9 @@ using LorreLia.Revit.FramingDimensioning.DataAccess.Repositories;
 
 namespace LorreLia.Example
 {
-    /// <summary> Names elements by their type, as the host would. </summary>
+    /// <summary>
+    /// Names elements by their type, as the host would.
+    /// </summary>
     internal class ElementNames : INameProvider<Element>
     {
         public string GetName(Element item) => item.Name + "-" + item.Id;

@@ -5,7 +5,10 @@ using System.IO;
 
 namespace LorreLia.Tests
 {
-    /// <summary> Points ApplicationData and LocalApplicationData (Mono reads the XDG variables) at a temporary folder. </summary>
+    /// <summary>
+    /// Points ApplicationData and LocalApplicationData (Mono reads the XDG variables) at a
+    /// temporary folder.
+    /// </summary>
     public static class AppDataFolder
     {
         public static readonly string Root = Path.Combine(Path.GetTempPath(), "LorreLiaTests" + Guid.NewGuid().ToString("N"));

@@ -5,7 +5,9 @@ using System.Windows.Forms;
 
 namespace LorreLia.Tests
 {
-    /// <summary> Runs an action and closes each message box it shows, keeping their captions. </summary>
+    /// <summary>
+    /// Runs an action and closes each message box it shows, keeping their captions.
+    /// </summary>
     public static class MessageBoxes
     {
         public static List<string> Captions(Action action)

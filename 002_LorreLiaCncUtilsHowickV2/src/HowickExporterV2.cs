@@ -9,7 +9,10 @@ using LorreLia.ElementExtentions.StorageClasses.CNC.DataClasses;
 
 namespace LorreLia.CncUtils.HowickV2;
 
-/// <summary> The newer Howick writer: keeps the frame's document and frame, or the truss, beside what the older writer keeps. </summary>
+/// <summary>
+/// The newer Howick writer: keeps the frame's document and frame, or the truss, beside what the
+/// older writer keeps.
+/// </summary>
 public class HowickExporterV2 : HowickExporter
 {
   public HowickExporterV2(CNCElementCollection cncFrame, Document doc, TotalFrame frame, bool isInverseLabels, bool isInverseCommands, Lazy<Func<Element, DocumentContainer, string, string>> exportFileNameProvider, bool deleteFileIfExists, ProfileNameSettings profileNameSettings)

@@ -3,7 +3,9 @@ using Autodesk.Revit.UI;
 
 namespace LorreLia.ElementExtentions
 {
-    /// <summary> The open document and its user interface document, handed on together. </summary>
+    /// <summary>
+    /// The open document and its user interface document, handed on together.
+    /// </summary>
     public class DocumentContainer
     {
         public DocumentContainer(UIDocument uiDoc) => UiDoc = uiDoc;

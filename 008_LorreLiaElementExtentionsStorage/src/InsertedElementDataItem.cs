@@ -2,7 +2,9 @@ using Autodesk.Revit.DB;
 
 namespace LorreLia.ElementExtentions.StorageClasses
 {
-    /// <summary> An element and the element inserted for it. </summary>
+    /// <summary>
+    /// An element and the element inserted for it.
+    /// </summary>
     public class InsertedElementDataItem
     {
         public Element RelatedElement;

@@ -2,7 +2,9 @@ using Autodesk.Revit.DB;
 
 namespace LorreLia.ElementExtentions
 {
-    /// <summary> A parameter by name and storage type; a virtual one exists only in the tools' lists. </summary>
+    /// <summary>
+    /// A parameter by name and storage type; a virtual one exists only in the tools' lists.
+    /// </summary>
     public class ParameterInfo
     {
         public ParameterInfo(string name, StorageType storageType)

@@ -2,7 +2,10 @@ namespace LorreLia.Utilities
 {
     public static class StringUtils
     {
-        /// <summary> Replaces the characters that Windows forbids in a file name by '_'; folder separators stay. </summary>
+        /// <summary>
+        /// Replaces the characters that Windows forbids in a file name by '_'; folder separators
+        /// stay.
+        /// </summary>
         public static string PrepareFileName(string fileName)
         {
             foreach (var c in "<>:\"|?*")

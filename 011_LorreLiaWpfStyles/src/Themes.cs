@@ -1,6 +1,8 @@
 namespace LorreLia.Wpf.Styles
 {
-    /// <summary> A set of style resources. </summary>
+    /// <summary>
+    /// A set of style resources.
+    /// </summary>
     public interface IThemeResources
     {
     }
@@ -11,7 +13,9 @@ namespace LorreLia.Wpf.Styles
         Dark,
     }
 
-    /// <summary> The resources every theme shares. </summary>
+    /// <summary>
+    /// The resources every theme shares.
+    /// </summary>
     public class CommonTheme : IThemeResources
     {
     }
@@ -24,7 +28,9 @@ namespace LorreLia.Wpf.Styles
     {
     }
 
-    /// <summary> Created by Preloader.Load so that this assembly, with its styles, is loaded before any view. </summary>
+    /// <summary>
+    /// Created by Preloader.Load so that this assembly, with its styles, is loaded before any view.
+    /// </summary>
     public class WpfStylesPreload
     {
     }

@@ -4,7 +4,9 @@ namespace LorreLia.Geometry
 {
     public static class LineUtils
     {
-        /// <summary> Same start and same end point, in that order. </summary>
+        /// <summary>
+        /// Same start and same end point, in that order.
+        /// </summary>
         public static bool AreLinesEqual(Line x, Line y)
         {
             return CurveUtils.GetEndPoint(x, 0).IsAlmostEqualTo(CurveUtils.GetEndPoint(y, 0))

@@ -27,7 +27,10 @@ namespace Ac.Mui
             return key != null && GetStrings(assembly).TryGetValue(key, out var text) ? text : defaultValue;
         }
 
-        /// <summary> Sets the text of the container and of every control it holds whose name is a key of the container's assembly. </summary>
+        /// <summary>
+        /// Sets the text of the container and of every control it holds whose name is a key of the
+        /// container's assembly.
+        /// </summary>
         public static void SetControlsText(Control container) => SetControlsText(container, container.GetType().Assembly);
 
         private static void SetControlsText(Control control, Assembly assembly)

@@ -7,7 +7,9 @@ namespace LorreLia.ElementUtils
 {
     public static class CollectorUtils
     {
-        /// <summary> The document's elements of the given class. </summary>
+        /// <summary>
+        /// The document's elements of the given class.
+        /// </summary>
         public static List<Element> GetElementsOfCategoryClass(Document doc, Type type)
         {
             return new FilteredElementCollector(doc).OfClass(type).ToElements().ToList();

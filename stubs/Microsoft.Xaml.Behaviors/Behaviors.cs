@@ -35,7 +35,9 @@ namespace Microsoft.Xaml.Behaviors
         }
     }
 
-    /// <summary> Runs its actions when the associated element raises the event named EventName. </summary>
+    /// <summary>
+    /// Runs its actions when the associated element raises the event named EventName.
+    /// </summary>
     public class EventTrigger : TriggerBase
     {
         public string EventName { get; set; }
@@ -48,7 +50,9 @@ namespace Microsoft.Xaml.Behaviors
         }
     }
 
-    /// <summary> The triggers of an element; each is attached to it when added. </summary>
+    /// <summary>
+    /// The triggers of an element; each is attached to it when added.
+    /// </summary>
     public class TriggerCollection : Collection<TriggerBase>
     {
         private readonly DependencyObject _owner;
@@ -75,7 +79,9 @@ namespace Microsoft.Xaml.Behaviors
         }
     }
 
-    /// <summary> Adds behaviour to an element of type T once attached to it. </summary>
+    /// <summary>
+    /// Adds behaviour to an element of type T once attached to it.
+    /// </summary>
     public abstract class Behavior<T> : DependencyObject where T : DependencyObject
     {
         public T AssociatedObject { get; private set; }
@@ -92,7 +98,9 @@ namespace Microsoft.Xaml.Behaviors
 
 namespace Microsoft.Xaml.Behaviors.Media
 {
-    /// <summary> Plays the sound file at Source. </summary>
+    /// <summary>
+    /// Plays the sound file at Source.
+    /// </summary>
     public class PlaySoundAction : TriggerAction
     {
         public Uri Source { get; set; }

@@ -86,7 +86,9 @@ namespace Autodesk.Revit.DB
     {
         private readonly double _value;
 
-        /// <summary> Stand-in constructor: a parameter of the element with a value. </summary>
+        /// <summary>
+        /// Stand-in constructor: a parameter of the element with a value.
+        /// </summary>
         public Parameter(Element element, string name, double value)
         {
             Definition = new Definition(name);
@@ -193,7 +195,10 @@ namespace Autodesk.Revit.DB
 {
     public static class LabelUtils
     {
-        /// <summary> The category's name from its value: OST_StructuralFraming gives "Structural Framing"; an invalid category throws. </summary>
+        /// <summary>
+        /// The category's name from its value: OST_StructuralFraming gives "Structural Framing"; an
+        /// invalid category throws.
+        /// </summary>
         public static string GetLabelFor(BuiltInCategory category)
         {
             if (category == BuiltInCategory.INVALID || !Enum.IsDefined(typeof(BuiltInCategory), category))

@@ -77,7 +77,9 @@ namespace Autodesk.Revit.UI
 {
     public class TaskDialog
     {
-        /// <summary> Revit's message dialog: the stand-in prints its title and text. </summary>
+        /// <summary>
+        /// Revit's message dialog: the stand-in prints its title and text.
+        /// </summary>
         public static TaskDialogResult Show(string title, string mainInstruction)
         {
             Console.WriteLine(title + ": " + mainInstruction);

@@ -48,7 +48,10 @@ namespace Autodesk.Revit.DB
 
         public XYZ GetEndPoint(int index) => EndPoints[index];
 
-        /// <summary> A reference to the end of the element curve; null for a curve that belongs to no element. </summary>
+        /// <summary>
+        /// A reference to the end of the element curve; null for a curve that belongs to no
+        /// element.
+        /// </summary>
         public Reference GetEndPointReference(int index) => Owner == null ? null : new Reference(Owner.Id, EndPoints[index]);
         public abstract Curve CreateTransformed(Transform transform);
     }
@@ -61,7 +64,9 @@ namespace Autodesk.Revit.DB
         public XYZ Direction => (EndPoints[1] - EndPoints[0]).Normalize();
         public override Curve CreateTransformed(Transform transform) => new Line(transform.OfPoint(EndPoints[0]), transform.OfPoint(EndPoints[1]));
 
-        /// <summary> Overlap with the one point where the two bound lines cross, else Disjoint. </summary>
+        /// <summary>
+        /// Overlap with the one point where the two bound lines cross, else Disjoint.
+        /// </summary>
         public SetComparisonResult Intersect(Curve curve, out IntersectionResultArray results)
         {
             results = new IntersectionResultArray();

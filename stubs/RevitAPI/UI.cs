@@ -8,7 +8,9 @@ namespace Autodesk.Revit.ApplicationServices
     {
         private Dictionary<string, string> _libraryPaths = new Dictionary<string, string>();
 
-        /// <summary> A copy of the library paths, as Revit hands them out. </summary>
+        /// <summary>
+        /// A copy of the library paths, as Revit hands them out.
+        /// </summary>
         public IDictionary<string, string> GetLibraryPaths() => new Dictionary<string, string>(_libraryPaths);
 
         public void SetLibraryPaths(IDictionary<string, string> paths) => _libraryPaths = new Dictionary<string, string>(paths);

@@ -49,7 +49,9 @@ namespace Autodesk.Revit.DB
         public ReferenceArray References { get; }
         public DimensionType DimensionType { get; set; }
 
-        /// <summary> The distance between the first and last reference, measured along the dimension line. </summary>
+        /// <summary>
+        /// The distance between the first and last reference, measured along the dimension line.
+        /// </summary>
         public double? Value => Math.Abs((References.Last().GlobalPoint - References.First().GlobalPoint).DotProduct(((Line)Curve).Direction));
     }
 

@@ -14,13 +14,17 @@ namespace Sp.Agent
 
     public class AgentConfiguration
     {
-        /// <summary> The stores exist and are empty. </summary>
+        /// <summary>
+        /// The stores exist and are empty.
+        /// </summary>
         public void VerifyStoresInitialized() { }
     }
 
     public class DistributedLicenses
     {
-        /// <summary> The selector picks the features to acquire from those offered; no feature is offered. </summary>
+        /// <summary>
+        /// The selector picks the features to acquire from those offered; no feature is offered.
+        /// </summary>
         public void Acquire(Func<IEnumerable<string>, IEnumerable<string>> selectFeatures)
         {
             if (selectFeatures(Array.Empty<string>()).Any())
@@ -41,7 +45,9 @@ namespace Slps.Engine.Execution.Internal
 {
     public static class ExecutionServices
     {
-        /// <summary> Runs a protected method once its licence is granted: no licence is ever granted. </summary>
+        /// <summary>
+        /// Runs a protected method once its licence is granted: no licence is ever granted.
+        /// </summary>
         public static object ExecuteMethod(object instance, string methodId, string featureId, object[] parameters, object context, object options)
         {
             throw new Sp.Agent.Execution.NotLicensedException();

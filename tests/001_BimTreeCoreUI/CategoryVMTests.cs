@@ -13,7 +13,9 @@ namespace LorreLia.Tests.BimTreeCoreUI
 {
     public class CategoryVMTests
     {
-        /// <summary> The elements of the categories asked for, as the program's caller would hand it in. </summary>
+        /// <summary>
+        /// The elements of the categories asked for, as the program's caller would hand it in.
+        /// </summary>
         private class ElementsByCategories : IIBimElementsByCategoriesProvider
         {
             private readonly Document _doc;
@@ -87,7 +89,10 @@ namespace LorreLia.Tests.BimTreeCoreUI
             Assert.False(a.Equals(null));
         }
 
-        /// <summary> The first read of ElementsCount, then the count and its validity once PropertyChanged reports it. </summary>
+        /// <summary>
+        /// The first read of ElementsCount, then the count and its validity once PropertyChanged
+        /// reports it.
+        /// </summary>
         private static (int, int, bool) CountInBackground(CategoryVM vm)
         {
             using (var changed = new ManualResetEventSlim())

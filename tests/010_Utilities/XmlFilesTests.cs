@@ -11,6 +11,11 @@ namespace LorreLia.Tests.Utilities
         public string Name { get; set; }
     }
 
+    public class Refused
+    {
+        public Refused(int value) { }
+    }
+
     public class XmlFilesTests
     {
         public XmlFilesTests() => Reset();
@@ -62,6 +67,19 @@ namespace LorreLia.Tests.Utilities
             ApplicationData.SerializeXmlWithPreservedDates(new Sample { Name = "new" }, full);
             Assert.Equal("new", ((Sample)ApplicationData.DeserializeXmlFromPath(typeof(Sample), full)).Name);
             Assert.Equal(written, File.GetLastWriteTime(full));
+        }
+
+        [Fact]
+        public void RefusedObject_LeavesNoFileAndKeepsTheOldOne()
+        {
+            Assert.ThrowsAny<Exception>(() => ApplicationData.SerializeXml(new Refused(1), "refused.xml"));
+            Assert.Null(ApplicationData.DeserializeXml(typeof(Sample), "refused.xml"));
+
+            var full = ApplicationData.GetFileName("kept.xml", false);
+            ApplicationData.SerializeXmlWithPath(new Sample { Name = "old" }, full);
+            Assert.ThrowsAny<Exception>(() => ApplicationData.SerializeXmlWithPreservedDates(new Refused(1), full));
+            Assert.Equal("old", ((Sample)ApplicationData.DeserializeXmlFromPath(typeof(Sample), full)).Name);
+            Assert.Single(Directory.GetFiles(Path.GetDirectoryName(full)));
         }
 
         [Fact]

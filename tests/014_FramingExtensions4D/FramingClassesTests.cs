@@ -109,6 +109,7 @@ namespace LorreLia.Tests.FramingExtensions4D
             Directory.CreateDirectory(folder);
             using (var file = File.Create(Path.Combine(folder, "a.xml")))
                 new XmlSerializer(typeof(NumberingSetupConfiguration)).Serialize(file, new NumberingSetupConfiguration { Name = "Walls" });
+            File.WriteAllText(Path.Combine(folder, "b.xml"), "<Other />");
             ConfigAppDomain.SetValue("ZaltezaCadRevitBidExtentionsE10.LibraryPathFull", library);
             Assert.Equal(new[] { "Walls" }, new NumberingSetupRepositoryFromLibrary().GetAll().Select(s => s.Name));
             ConfigAppDomain.SetValue("ZaltezaCadRevitBidExtentionsE10.LibraryPathFull", Path.Combine(library, "none"));

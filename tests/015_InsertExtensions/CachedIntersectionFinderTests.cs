@@ -12,7 +12,9 @@ namespace LorreLia.Tests.InsertExtensions
 {
     public class CachedIntersectionFinderTests
     {
-        /// <summary> The document's elements other than the host, with no transform, counting its searches. </summary>
+        /// <summary>
+        /// The document's elements other than the host, with no transform, counting its searches.
+        /// </summary>
         private class DocumentSearcher : IElementSearcher
         {
             public int Searches;

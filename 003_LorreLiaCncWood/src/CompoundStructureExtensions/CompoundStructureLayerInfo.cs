@@ -1,6 +1,8 @@
 namespace LorreLia.CompoundStructureExtensions.Classes
 {
-    /// <summary> One layer of a host's compound structure. </summary>
+    /// <summary>
+    /// One layer of a host's compound structure.
+    /// </summary>
     public class CompoundStructureLayerInfo
     {
     }

@@ -1,6 +1,8 @@
 namespace LorreLia.CncWood.ExporterConfiguration
 {
-    /// <summary> How a part of a frame is analysed for export. </summary>
+    /// <summary>
+    /// How a part of a frame is analysed for export.
+    /// </summary>
     public class FrameAnalyzerConfiguration
     {
     }

@@ -1,6 +1,8 @@
 namespace Ac.Revit.Framing4D.UI.ViewModels.FrameHostTypes
 {
-    /// <summary> The settings of a host type with its layers. </summary>
+    /// <summary>
+    /// The settings of a host type with its layers.
+    /// </summary>
     public class HostObjectAttrbutesAndLayerInfo
     {
     }

@@ -1,11 +1,15 @@
 namespace LorreLia.GeometryAnalyzer.Models
 {
-    /// <summary> A cut found on a parsed element. </summary>
+    /// <summary>
+    /// A cut found on a parsed element.
+    /// </summary>
     public class CutInfo
     {
     }
 
-    /// <summary> A face of a parsed element. </summary>
+    /// <summary>
+    /// A face of a parsed element.
+    /// </summary>
     public class FaceInfo
     {
     }

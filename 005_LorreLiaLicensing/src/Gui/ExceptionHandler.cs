@@ -5,7 +5,9 @@ namespace Ac.Gui.Forms
 {
     public static class ExceptionHandler
     {
-        /// <summary> The exception's message in a message box captioned with its type. </summary>
+        /// <summary>
+        /// The exception's message in a message box captioned with its type.
+        /// </summary>
         public static void Show(Exception exception)
         {
             MessageBox.Show(exception.Message, exception.GetType().Name, MessageBoxButtons.OK, MessageBoxIcon.Error);

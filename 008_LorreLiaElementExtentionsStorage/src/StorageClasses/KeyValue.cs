@@ -1,6 +1,8 @@
 namespace LorreLia.ElementExtentions.StorageClasses
 {
-    /// <summary> A stored key and its value. </summary>
+    /// <summary>
+    /// A stored key and its value.
+    /// </summary>
     public class KeyValue
     {
         public string Key { get; set; }

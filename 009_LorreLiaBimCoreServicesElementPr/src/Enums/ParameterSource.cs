@@ -1,6 +1,8 @@
 namespace LorreLia.BimCore.Enums
 {
-    /// <summary> Where a parameter is defined. </summary>
+    /// <summary>
+    /// Where a parameter is defined.
+    /// </summary>
     public enum ParameterSource
     {
         Project,

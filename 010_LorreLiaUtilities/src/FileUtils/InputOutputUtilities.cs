@@ -15,7 +15,9 @@ namespace LorreLia.Utilities.FileUtils
 
     public static class FileNameUtils
     {
-        /// <summary> A name beside the file that no file has yet. </summary>
+        /// <summary>
+        /// A name beside the file that no file has yet.
+        /// </summary>
         public static string GetFileTempName(string fullPath)
         {
             return Path.Combine(Path.GetDirectoryName(fullPath), Path.GetRandomFileName());

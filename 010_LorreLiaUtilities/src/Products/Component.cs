@@ -2,7 +2,9 @@ using System.Collections.Generic;
 
 namespace Ac.Products
 {
-    /// <summary> A product component with its key and value parameters. </summary>
+    /// <summary>
+    /// A product component with its key and value parameters.
+    /// </summary>
     public class Component
     {
         public List<Parameter> Parameters { get; set; } = new List<Parameter>();

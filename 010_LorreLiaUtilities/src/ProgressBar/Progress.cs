@@ -1,6 +1,8 @@
 namespace LorreLia.ProgressBar
 {
-    /// <summary> Settings of the tools' progress window. </summary>
+    /// <summary>
+    /// Settings of the tools' progress window.
+    /// </summary>
     public static class Progress
     {
         public static bool CancelButtonVisible { get; private set; } = true;

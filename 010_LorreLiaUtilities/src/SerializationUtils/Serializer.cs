@@ -9,8 +9,13 @@ namespace LorreLia.Utilities.SerializationUtils
     {
         public static void SerializeXml(object serializationObject, string fullPath)
         {
-            using (var writer = new StreamWriter(fullPath))
-                new XmlSerializer(serializationObject.GetType()).Serialize(writer, serializationObject);
+            var serializer = new XmlSerializer(serializationObject.GetType());
+            using (var memory = new MemoryStream())
+            {
+                using (var writer = new StreamWriter(memory))
+                    serializer.Serialize(writer, serializationObject);
+                File.WriteAllBytes(fullPath, memory.ToArray());
+            }
         }
 
         /// <param name="catchExceptions">null instead of an exception</param>

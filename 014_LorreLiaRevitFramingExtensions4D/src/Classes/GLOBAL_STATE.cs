@@ -3,7 +3,9 @@ using LorreLia.Revit.FramingExtensions4D.ViewModels.Hosts.DefaultParameters;
 
 namespace LorreLia.Revit.FramingExtensions4D.Classes
 {
-    /// <summary> What the running tool works on: the frame host and whether it is the concrete tool. </summary>
+    /// <summary>
+    /// What the running tool works on: the frame host and whether it is the concrete tool.
+    /// </summary>
     public static class GLOBAL_STATE
     {
         public static FrameHostType FrameHost { get; set; } = FrameHostType.WallFrame;
@@ -16,7 +18,9 @@ namespace LorreLia.Revit.FramingExtensions4D.Classes
 
     public static class GLOBAL_SETTINGS
     {
-        /// <summary> Shows every node of the settings tree, whatever the host and configuration. </summary>
+        /// <summary>
+        /// Shows every node of the settings tree, whatever the host and configuration.
+        /// </summary>
         public static bool OPEN_ALL_TREE;
     }
 }

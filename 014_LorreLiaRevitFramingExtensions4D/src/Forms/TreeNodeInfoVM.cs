@@ -1,6 +1,8 @@
 namespace LorreLia.Revit.FramingExtensions4D.Forms
 {
-    /// <summary> Caption, icon, tag, preview picture name and visibility of one node of the settings tree. </summary>
+    /// <summary>
+    /// Caption, icon, tag, preview picture name and visibility of one node of the settings tree.
+    /// </summary>
     public class TreeNodeInfoVM
     {
         public TreeNodeInfoVM(string displayName, string resourceImage, string tag, string previewResourceImage)

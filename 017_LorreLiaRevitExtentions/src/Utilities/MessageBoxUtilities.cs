@@ -5,7 +5,10 @@ namespace LorreLia.Revit.Extentions.Utilities
 {
     public static class MessageBoxUtilities
     {
-        /// <summary> The text in a message box with the component's name as caption; topMost keeps it above other windows. </summary>
+        /// <summary>
+        /// The text in a message box with the component's name as caption; topMost keeps it above
+        /// other windows.
+        /// </summary>
         public static DialogResult ShowMessage1(string text, MessageBoxIcon icon, bool topMost)
         {
             using (var owner = new Form { TopMost = topMost })

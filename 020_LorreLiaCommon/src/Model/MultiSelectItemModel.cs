@@ -1,6 +1,8 @@
 namespace LorreLia.Common.Model
 {
-    /// <summary> An item of a list where several can be selected, with the name it shows. </summary>
+    /// <summary>
+    /// An item of a list where several can be selected, with the name it shows.
+    /// </summary>
     public class MultiSelectItemModel<T>
     {
         public MultiSelectItemModel() { }
@@ -19,7 +21,9 @@ namespace LorreLia.Common.Model
         public virtual string DisplayName => _displayName;
     }
 
-    /// <summary> Something shown by its name. </summary>
+    /// <summary>
+    /// Something shown by its name.
+    /// </summary>
     public class DisplayModel
     {
         public string Name { get; set; }

@@ -4,7 +4,9 @@ namespace LorreLia.Common.UI
 {
     public static class WindowStateSettingsHelper
     {
-        /// <summary> Places the window with its centre at the mouse pointer. </summary>
+        /// <summary>
+        /// Places the window with its centre at the mouse pointer.
+        /// </summary>
         public static void SetFormLocationByMouse(Window window)
         {
             var mouse = System.Windows.Forms.Control.MousePosition;

@@ -5,7 +5,9 @@ using System.Runtime.CompilerServices;
 
 namespace LorreLia.Wpf.Extensions.Base
 {
-    /// <summary> Raises PropertyChanged for the properties it sets. </summary>
+    /// <summary>
+    /// Raises PropertyChanged for the properties it sets.
+    /// </summary>
     public class BindableBase : INotifyPropertyChanged
     {
         public event PropertyChangedEventHandler PropertyChanged;
@@ -25,10 +27,15 @@ namespace LorreLia.Wpf.Extensions.Base
         }
     }
 
-    /// <summary> The view model of a window: told when the view has loaded, asked whether it may close, and able to close it. </summary>
+    /// <summary>
+    /// The view model of a window: told when the view has loaded, asked whether it may close, and
+    /// able to close it.
+    /// </summary>
     public class ViewModelBase : BindableBase
     {
-        /// <summary> Raised with the dialog result when the view model closes its view. </summary>
+        /// <summary>
+        /// Raised with the dialog result when the view model closes its view.
+        /// </summary>
         public event Action<bool> Close;
 
         public virtual void ViewLoaded() { }
@@ -38,7 +45,9 @@ namespace LorreLia.Wpf.Extensions.Base
         public void CloseView(bool dialogResult) => Close?.Invoke(dialogResult);
     }
 
-    /// <summary> A view model whose view shows the errors of its validated properties. </summary>
+    /// <summary>
+    /// A view model whose view shows the errors of its validated properties.
+    /// </summary>
     public class ViewModelBaseWithUIValidation : ViewModelBase
     {
     }

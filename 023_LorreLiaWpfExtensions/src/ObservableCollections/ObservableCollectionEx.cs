@@ -3,7 +3,9 @@ using System.Collections.ObjectModel;
 
 namespace LorreLia.Wpf.Extensions.ObservableCollections
 {
-    /// <summary> An observable collection that can start from existing items. </summary>
+    /// <summary>
+    /// An observable collection that can start from existing items.
+    /// </summary>
     public class ObservableCollectionEx<T> : ObservableCollection<T>
     {
         public ObservableCollectionEx() { }

@@ -1,6 +1,8 @@
 namespace HelpWindow.ToolTipModlessWindow
 {
-    /// <summary> One entry of the help window. </summary>
+    /// <summary>
+    /// One entry of the help window.
+    /// </summary>
     public class HelpItem
     {
     }

@@ -6,12 +6,16 @@ using LorreLia.ElementExtentions.StorageClasses.CNC;
 
 namespace LorreLia.CncUtils.Export
 {
-    /// <summary> A writer of CNC files. </summary>
+    /// <summary>
+    /// A writer of CNC files.
+    /// </summary>
     public interface ICncExporter
     {
     }
 
-    /// <summary> The Howick writer: keeps the frame's elements and the export options it is given. </summary>
+    /// <summary>
+    /// The Howick writer: keeps the frame's elements and the export options it is given.
+    /// </summary>
     public class HowickExporter : ICncExporter
     {
         public HowickExporter(CNCElementCollection cncFrame, bool isInverseLabels, bool isInverseCommands,

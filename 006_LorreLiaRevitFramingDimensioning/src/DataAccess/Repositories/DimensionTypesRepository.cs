@@ -2,7 +2,9 @@ using Autodesk.Revit.DB;
 
 namespace LorreLia.Revit.FramingDimensioning.DataAccess.Repositories
 {
-    /// <summary> The document's dimension types. </summary>
+    /// <summary>
+    /// The document's dimension types.
+    /// </summary>
     public class DimensionTypesRepository
     {
         private readonly Document _doc;

@@ -3,7 +3,9 @@ using LorreLia.BimCore.Enums;
 
 namespace LorreLia.BimCore.Models.Parameters
 {
-    /// <summary> A parameter as the tools list it: its identifier, name, source and storage. </summary>
+    /// <summary>
+    /// A parameter as the tools list it: its identifier, name, source and storage.
+    /// </summary>
     public class ParamInfo
     {
         public ParamInfo() { }

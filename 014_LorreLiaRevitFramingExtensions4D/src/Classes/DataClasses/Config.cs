@@ -6,7 +6,9 @@ namespace LorreLia.Revit.FramingExtensions4D.Classes.DataClasses
 {
     public class Config
     {
-        /// <summary> The build-up that a frame's settings are for. </summary>
+        /// <summary>
+        /// The build-up that a frame's settings are for.
+        /// </summary>
         public enum ConfigurationType
         {
             Wood,
@@ -21,7 +23,9 @@ namespace LorreLia.Revit.FramingExtensions4D.Classes.DataClasses
         }
     }
 
-    /// <summary> The role of a member in a frame. </summary>
+    /// <summary>
+    /// The role of a member in a frame.
+    /// </summary>
     public enum StudType
     {
         INVALID,

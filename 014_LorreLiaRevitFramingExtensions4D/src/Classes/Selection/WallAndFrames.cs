@@ -1,6 +1,8 @@
 namespace LorreLia.Revit.FramingExtensions4D.Classes.Selection
 {
-    /// <summary> A selected wall and its frames. </summary>
+    /// <summary>
+    /// A selected wall and its frames.
+    /// </summary>
     public class WallAndFrames
     {
     }

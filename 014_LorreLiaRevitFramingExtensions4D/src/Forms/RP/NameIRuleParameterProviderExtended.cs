@@ -3,7 +3,9 @@ using LorreLia.Wpf.Extensions.ObservableCollections;
 
 namespace LorreLia.Revit.FramingExtensions4D.Forms.RP
 {
-    /// <summary> A node of the settings tree with the tabs of rule parameters it holds. </summary>
+    /// <summary>
+    /// A node of the settings tree with the tabs of rule parameters it holds.
+    /// </summary>
     public class NameIRuleParameterProviderExtended
     {
         public string TAG { get; set; }
@@ -13,7 +15,9 @@ namespace LorreLia.Revit.FramingExtensions4D.Forms.RP
         public ObservableCollectionEx<IRuleParameterExtendedProvider> RuleParamProvider { get; set; }
     }
 
-    /// <summary> A tab of rule parameters, named after its stud type or its group. </summary>
+    /// <summary>
+    /// A tab of rule parameters, named after its stud type or its group.
+    /// </summary>
     public interface IRuleParameterExtendedProvider
     {
         string TAG { get; }
@@ -22,7 +26,9 @@ namespace LorreLia.Revit.FramingExtensions4D.Forms.RP
         string DisplayName { get; set; }
     }
 
-    /// <summary> One rule parameter and its value. </summary>
+    /// <summary>
+    /// One rule parameter and its value.
+    /// </summary>
     public class RuleParameterExtended
     {
         public object ValueObject { get; set; }

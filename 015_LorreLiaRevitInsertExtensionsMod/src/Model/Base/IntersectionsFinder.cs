@@ -7,7 +7,9 @@ using LorreLia.Revit.InsertExtensions.Searching.ElementSearchers;
 
 namespace LorreLia.Revit.InsertExtensions.Model.Base
 {
-    /// <summary> The element that details are inserted into. </summary>
+    /// <summary>
+    /// The element that details are inserted into.
+    /// </summary>
     public class ElementHost
     {
         public ElementHost(Element element) => Element = element;
@@ -15,7 +17,9 @@ namespace LorreLia.Revit.InsertExtensions.Model.Base
         public Element Element { get; }
     }
 
-    /// <summary> Finds the elements around a host and where a line crosses them. </summary>
+    /// <summary>
+    /// Finds the elements around a host and where a line crosses them.
+    /// </summary>
     public class IntersectionsFinder
     {
         private readonly IElementSearcher _elementSearcher;
@@ -30,10 +34,14 @@ namespace LorreLia.Revit.InsertExtensions.Model.Base
         public ElementHost ElementHost { get; }
         public SDRule Rule { get; }
 
-        /// <summary> The elements around the host with their transforms. </summary>
+        /// <summary>
+        /// The elements around the host with their transforms.
+        /// </summary>
         public List<Tuple<Element, Transform>> FindElementsAround() => GetIntersectingElementsLight().ToList();
 
-        /// <summary> The elements that the line crosses, with their lines, the crossing point and the line. </summary>
+        /// <summary>
+        /// The elements that the line crosses, with their lines, the crossing point and the line.
+        /// </summary>
         public List<Tuple<Element, Transform, Line, XYZ, Line>> FindIntersections(Line intersectionLine, List<Plane> elementPlanes, List<XYZ> intersectionSearchDirections)
             => GetIntesectingElements(intersectionLine, elementPlanes, intersectionSearchDirections).ToList();
 

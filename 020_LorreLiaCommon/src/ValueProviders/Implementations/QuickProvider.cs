@@ -1,6 +1,8 @@
 namespace LorreLia.Common.ValueProviders.Implementations
 {
-    /// <summary> Provides the value it was made with. </summary>
+    /// <summary>
+    /// Provides the value it was made with.
+    /// </summary>
     public class QuickProvider<T>
     {
         private readonly T _value;

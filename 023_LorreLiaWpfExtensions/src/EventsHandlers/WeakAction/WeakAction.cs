@@ -3,7 +3,9 @@ using System.Reflection;
 
 namespace LorreLia.Wpf.Extensions.EventsHandlers.WeakAction
 {
-    /// <summary> An action that does not keep its target alive; once the target is collected it does nothing. </summary>
+    /// <summary>
+    /// An action that does not keep its target alive; once the target is collected it does nothing.
+    /// </summary>
     public class WeakAction<T>
     {
         private readonly WeakReference _target;
@@ -23,7 +25,10 @@ namespace LorreLia.Wpf.Extensions.EventsHandlers.WeakAction
         }
     }
 
-    /// <summary> A function that does not keep its target alive; once the target is collected it gives the default value. </summary>
+    /// <summary>
+    /// A function that does not keep its target alive; once the target is collected it gives the
+    /// default value.
+    /// </summary>
     public class WeakFunc<TResult>
     {
         private readonly WeakReference _target;

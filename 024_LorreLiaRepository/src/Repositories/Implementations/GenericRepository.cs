@@ -1,11 +1,14 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Xml;
 using System.Xml.Serialization;
 
 namespace LorreLia.Repository.Repositories.Implementations
 {
-    /// <summary> Items kept as XML files in the folder that GetPath gives. </summary>
+    /// <summary>
+    /// Items kept as XML files in the folder that GetPath gives.
+    /// </summary>
     public abstract class GenericRepository<T>
     {
         private readonly bool _includeSubfolders;
@@ -14,21 +17,22 @@ namespace LorreLia.Repository.Repositories.Implementations
 
         public abstract string GetPath();
 
-        /// <summary> Every item read from the folder's XML files, in file name order; none when the folder is missing. </summary>
+        /// <summary>
+        /// Every item read from the folder's XML files, in file name order; files whose root does
+        /// not fit T are skipped, and none are read when the folder is missing.
+        /// </summary>
         public List<T> GetAll()
         {
             var path = GetPath();
             if (!Directory.Exists(path))
                 return new List<T>();
             var serializer = new XmlSerializer(typeof(T));
-            return Directory.GetFiles(path, "*.xml", _includeSubfolders ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly)
-                .OrderBy(f => f)
-                .Select(f =>
-                {
-                    using (var reader = File.OpenRead(f))
-                        return (T)serializer.Deserialize(reader);
-                })
-                .ToList();
+            var items = new List<T>();
+            foreach (var f in Directory.GetFiles(path, "*.xml", _includeSubfolders ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly).OrderBy(f => f))
+                using (var reader = XmlReader.Create(f))
+                    if (serializer.CanDeserialize(reader))
+                        items.Add((T)serializer.Deserialize(reader));
+            return items;
         }
     }
 }

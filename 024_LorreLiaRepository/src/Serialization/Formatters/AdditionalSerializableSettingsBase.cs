@@ -4,12 +4,16 @@ using System.Xml.Serialization;
 
 namespace LorreLia.Repository.Serialization.Formatters
 {
-    /// <summary> Extra settings by key, each value kept as its XML text so that the whole stays serializable. </summary>
+    /// <summary>
+    /// Extra settings by key, each value kept as its XML text so that the whole stays serializable.
+    /// </summary>
     public class AdditionalSerializableSettingsBase
     {
         public List<SerializedSetting> SerializedSettings { get; set; } = new List<SerializedSetting>();
 
-        /// <summary> Stores the value's XML under the key, replacing what the key held. </summary>
+        /// <summary>
+        /// Stores the value's XML under the key, replacing what the key held.
+        /// </summary>
         public void SetSerializedSetting<T>(string key, T value)
         {
             var writer = new StringWriter();

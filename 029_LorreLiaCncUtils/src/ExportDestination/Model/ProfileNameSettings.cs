@@ -1,6 +1,8 @@
 namespace LorreLia.CncUtils.ExportDestination.Model
 {
-    /// <summary> How profile names are written to the CNC file. </summary>
+    /// <summary>
+    /// How profile names are written to the CNC file.
+    /// </summary>
     public class ProfileNameSettings
     {
     }

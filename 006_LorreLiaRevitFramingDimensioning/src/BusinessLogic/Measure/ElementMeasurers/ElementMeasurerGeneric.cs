@@ -11,7 +11,9 @@ namespace LorreLia.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasur
         IEnumerable<Dimension> Measure(T item);
     }
 
-    /// <summary> Creates dimensions in a view with its dimension type. </summary>
+    /// <summary>
+    /// Creates dimensions in a view with its dimension type.
+    /// </summary>
     public class Dimensioner
     {
         public DimensionType DimensionType { get; set; }

@@ -2,7 +2,9 @@ using Autodesk.Revit.DB;
 
 namespace LorreLia.Revit.FramingDimensioning.BusinessLogic.Model.Rule
 {
-    /// <summary> How an element is dimensioned: with which dimension type. </summary>
+    /// <summary>
+    /// How an element is dimensioned: with which dimension type.
+    /// </summary>
     public class ElementMeasureRule
     {
         public DimensionType DimensionType { get; set; }

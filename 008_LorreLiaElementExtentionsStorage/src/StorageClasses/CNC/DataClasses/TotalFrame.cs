@@ -1,6 +1,8 @@
 namespace LorreLia.ElementExtentions.StorageClasses.CNC.DataClasses
 {
-    /// <summary> A whole frame as stored for its CNC export. </summary>
+    /// <summary>
+    /// A whole frame as stored for its CNC export.
+    /// </summary>
     public class TotalFrame
     {
     }

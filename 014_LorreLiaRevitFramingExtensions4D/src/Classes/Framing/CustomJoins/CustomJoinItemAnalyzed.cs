@@ -4,7 +4,9 @@ using LorreLia.Revit.FramingExtensions4D.Classes.Joins.CustomFramingJoins.Model;
 
 namespace LorreLia.Revit.FramingExtensions4D.Classes.Framing.CustomJoins
 {
-    /// <summary> A member of a custom join after its geometry has been analysed. </summary>
+    /// <summary>
+    /// A member of a custom join after its geometry has been analysed.
+    /// </summary>
     public class CustomJoinItemAnalyzed
     {
     }

@@ -2,7 +2,9 @@ using Autodesk.Revit.DB;
 
 namespace LorreLia.Revit.FramingExtensions4D.Classes.Framing.Symbols
 {
-    /// <summary> The family symbol chosen for a member. </summary>
+    /// <summary>
+    /// The family symbol chosen for a member.
+    /// </summary>
     public class FamilySymbolAndDimensionData
     {
         public FamilySymbolAndDimensionData(FamilySymbol symbol) => Symbol = symbol;

@@ -2,13 +2,17 @@ using System.ComponentModel;
 
 namespace LorreLia.Revit.FramingExtensions4D.Classes.Mark.Numbering
 {
-    /// <summary> A numbering setup kept in the component library. </summary>
+    /// <summary>
+    /// A numbering setup kept in the component library.
+    /// </summary>
     public class NumberingSetupConfiguration
     {
         public string Name { get; set; }
     }
 
-    /// <summary> The steps that elements are sorted and numbered by. </summary>
+    /// <summary>
+    /// The steps that elements are sorted and numbered by.
+    /// </summary>
     public enum SortAndNumberingType
     {
         [Description("Sort by Type")]

@@ -2,7 +2,9 @@ using LorreLia.Wpf.Extensions.EventsHandlers.WeakAction;
 
 namespace LorreLia.CommonControls.UI.TreeConfiguration.Classes
 {
-    /// <summary> A tab of a settings tree: its tag, captions, pictures and the data it edits. </summary>
+    /// <summary>
+    /// A tab of a settings tree: its tag, captions, pictures and the data it edits.
+    /// </summary>
     public class TreeViewTabProviderBase
     {
         public string TAG { get; set; }
@@ -14,7 +16,10 @@ namespace LorreLia.CommonControls.UI.TreeConfiguration.Classes
         public object Data { get; set; }
     }
 
-    /// <summary> A tab that the user can add and remove; the handlers and their can-checks come from its owner. </summary>
+    /// <summary>
+    /// A tab that the user can add and remove; the handlers and their can-checks come from its
+    /// owner.
+    /// </summary>
     public class TreeViewTabProviderWithAddRemove : TreeViewTabProviderBase
     {
         private readonly WeakAction<TreeViewTabProviderWithAddRemove> _addTabAction;

@@ -3,7 +3,9 @@ using LorreLia.Common.ValueProviders.Interfaces;
 
 namespace LorreLia.CncWood.Service.CncDataFormat.Implementations.Btlx
 {
-    /// <summary> One brick with its layer and host frame, so that the brick can be exported as its own part. </summary>
+    /// <summary>
+    /// One brick with its layer and host frame, so that the brick can be exported as its own part.
+    /// </summary>
     public class BrickAsPartProviderArgs
     {
         public BrickAsPartProviderArgs(IParsedHost frame, IParsedLayer layer, IParsedBrick brick)
@@ -22,7 +24,9 @@ namespace LorreLia.CncWood.Service.CncDataFormat.Implementations.Btlx
     {
     }
 
-    /// <summary> Keeps the cuts of the BTLx parts being built. </summary>
+    /// <summary>
+    /// Keeps the cuts of the BTLx parts being built.
+    /// </summary>
     public class BtlxCutsManager
     {
     }
@@ -30,7 +34,9 @@ namespace LorreLia.CncWood.Service.CncDataFormat.Implementations.Btlx
 
 namespace LorreLia.CncWood.Service.CncDataFormat.Implementations.Btlx.BTLxXml
 {
-    /// <summary> A part of a BTLx file, with the parsed brick, host and layer it was made from. </summary>
+    /// <summary>
+    /// A part of a BTLx file, with the parsed brick, host and layer it was made from.
+    /// </summary>
     public class PartType
     {
         public double Length { get; set; }

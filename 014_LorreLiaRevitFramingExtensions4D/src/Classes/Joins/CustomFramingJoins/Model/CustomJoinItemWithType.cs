@@ -4,14 +4,18 @@ using LorreLia.Utilities;
 
 namespace LorreLia.Revit.FramingExtensions4D.Classes.Joins.CustomFramingJoins.Model
 {
-    /// <summary> A member of a custom join with the type it is made of. </summary>
+    /// <summary>
+    /// A member of a custom join with the type it is made of.
+    /// </summary>
     public class CustomJoinItemWithType
     {
         public CustomJoinItemDefinition JoinItemDefinition { get; set; } = new CustomJoinItemDefinition();
         public CustomJoinItemTypeDefinition TypeDefinition { get; set; } = new CustomJoinItemTypeDefinition();
     }
 
-    /// <summary> How a member of a custom join is placed. </summary>
+    /// <summary>
+    /// How a member of a custom join is placed.
+    /// </summary>
     public class CustomJoinItemDefinition
     {
         public bool Rotate90 { get; set; }
@@ -24,7 +28,9 @@ namespace LorreLia.Revit.FramingExtensions4D.Classes.Joins.CustomFramingJoins.Mo
         AutomaticDepthByJoining,
     }
 
-    /// <summary> The family, width and depth of a member's type. </summary>
+    /// <summary>
+    /// The family, width and depth of a member's type.
+    /// </summary>
     public class CustomJoinItemTypeDefinition
     {
         public string FamilyName { get; set; }
@@ -46,12 +52,16 @@ namespace LorreLia.Revit.FramingExtensions4D.Classes.Joins.CustomFramingJoins.Mo
         }
     }
 
-    /// <summary> A saved layout of connections. </summary>
+    /// <summary>
+    /// A saved layout of connections.
+    /// </summary>
     public class CustomConnectionBaseBase
     {
     }
 
-    /// <summary> A connection of a custom join layout. </summary>
+    /// <summary>
+    /// A connection of a custom join layout.
+    /// </summary>
     public class CustomConnectionBase : CustomConnectionBaseBase
     {
     }

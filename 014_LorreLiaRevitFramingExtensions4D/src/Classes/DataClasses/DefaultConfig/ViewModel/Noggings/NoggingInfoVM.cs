@@ -2,7 +2,9 @@ using LorreLia.Revit.FramingExtensions4D.Forms.RP;
 
 namespace LorreLia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings
 {
-    /// <summary> The tab of one nogging row; rows after the first are numbered. </summary>
+    /// <summary>
+    /// The tab of one nogging row; rows after the first are numbered.
+    /// </summary>
     public class NoggingInfoVM : IRuleParameterExtendedProvider
     {
         public string TAG { get; set; }
@@ -11,7 +13,10 @@ namespace LorreLia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.V
         public string DisplayName { get; set; }
         public int Index { get; set; }
 
-        /// <summary> "" for the first index (0), else a space and the Roman number of index + 1: 1 gives " II". </summary>
+        /// <summary>
+        /// "" for the first index (0), else a space and the Roman number of index + 1: 1 gives "
+        /// II".
+        /// </summary>
         public static string GetRomanNumberFromIndexSkipFirst(int index)
         {
             if (index <= 0)
@@ -25,7 +30,9 @@ namespace LorreLia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.V
         }
     }
 
-    /// <summary> The tab of one nogging block; blocks after the first are numbered. </summary>
+    /// <summary>
+    /// The tab of one nogging block; blocks after the first are numbered.
+    /// </summary>
     public class NoggingBlockVm : IRuleParameterExtendedProvider
     {
         public string TAG { get; set; }
@@ -34,7 +41,9 @@ namespace LorreLia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.V
         public string DisplayName { get; set; }
         public int Index { get; set; }
 
-        /// <summary> "" for the first block (0), else a space and its number from 1: 1 gives " 2". </summary>
+        /// <summary>
+        /// "" for the first block (0), else a space and its number from 1: 1 gives " 2".
+        /// </summary>
         public string GetIndexString() => Index <= 0 ? "" : " " + (Index + 1);
     }
 }

@@ -3,7 +3,9 @@ using LorreLia.Revit.FramingExtensions4D.Forms.RP;
 
 namespace LorreLia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Openings
 {
-    /// <summary> An opening tab whose rule parameters may hold a second row of tabs. </summary>
+    /// <summary>
+    /// An opening tab whose rule parameters may hold a second row of tabs.
+    /// </summary>
     public class DoubleTabOpeningRuleParameterProviderBase : IRuleParameterExtendedProvider
     {
         public string TAG { get; set; }

@@ -1,6 +1,8 @@
 namespace LorreLia.Revit.FramingExtensions4D.Classes.DataClasses.Opening.OpeningModel.Configurations
 {
-    /// <summary> How the cripple studs above an opening are placed. </summary>
+    /// <summary>
+    /// How the cripple studs above an opening are placed.
+    /// </summary>
     public class TopCrippleSettings
     {
         public double Spacing { get; set; }

@@ -1,6 +1,8 @@
 namespace LorreLia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes
 {
-    /// <summary> A member type as a configuration names it: type, family, identifier and size. </summary>
+    /// <summary>
+    /// A member type as a configuration names it: type, family, identifier and size.
+    /// </summary>
     public class CommonTypeInfoBase
     {
         public string TypeName { get; set; }
@@ -10,7 +12,9 @@ namespace LorreLia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.O
         public double Depth { get; set; }
     }
 
-    /// <summary> A member type as a saved configuration stores it. </summary>
+    /// <summary>
+    /// A member type as a saved configuration stores it.
+    /// </summary>
     public class SerializedType
     {
         public string TypeName { get; set; }
