@@ -77,9 +77,10 @@ namespace LorreLia.Tests.Utilities
 
             var full = ApplicationData.GetFileName("kept.xml", false);
             ApplicationData.SerializeXmlWithPath(new Sample { Name = "old" }, full);
+            var files = Directory.GetFiles(Path.GetDirectoryName(full)).Length;
             Assert.ThrowsAny<Exception>(() => ApplicationData.SerializeXmlWithPreservedDates(new Refused(1), full));
             Assert.Equal("old", ((Sample)ApplicationData.DeserializeXmlFromPath(typeof(Sample), full)).Name);
-            Assert.Single(Directory.GetFiles(Path.GetDirectoryName(full)));
+            Assert.Equal(files, Directory.GetFiles(Path.GetDirectoryName(full)).Length);
         }
 
         [Fact]
