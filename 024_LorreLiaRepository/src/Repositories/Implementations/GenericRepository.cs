@@ -1,8 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Xml;
-using System.Xml.Serialization;
+using LorreLia.Utilities.SerializationUtils;
 
 namespace LorreLia.Repository.Repositories.Implementations
 {
@@ -26,13 +25,11 @@ namespace LorreLia.Repository.Repositories.Implementations
             var path = GetPath();
             if (!Directory.Exists(path))
                 return new List<T>();
-            var serializer = new XmlSerializer(typeof(T));
-            var items = new List<T>();
-            foreach (var f in Directory.GetFiles(path, "*.xml", _includeSubfolders ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly).OrderBy(f => f))
-                using (var reader = XmlReader.Create(f))
-                    if (serializer.CanDeserialize(reader))
-                        items.Add((T)serializer.Deserialize(reader));
-            return items;
+            return Directory.GetFiles(path, "*.xml", _includeSubfolders ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly)
+                .OrderBy(f => f)
+                .Select(f => Serializer.DeserializeXml(typeof(T), f, false, true))
+                .OfType<T>()
+                .ToList();
         }
     }
 }
