@@ -67,6 +67,8 @@ namespace LorreLia.Tests.Utilities
             var inFolder = ApplicationData.GetFileNameInFolder("x\\f.xml", folder, ApplicationData.FileExistsAction.None);
             Assert.Equal(Path.Combine(folder, "x", "f.xml"), Normal(inFolder));
             Assert.True(Directory.Exists(Path.Combine(folder, "x")));
+            ApplicationData.GetFileNameInFolder("y\\g.xml", folder, ApplicationData.FileExistsAction.None);
+            Assert.True(Directory.Exists(Path.Combine(folder, "y")));
             File.WriteAllText(inFolder, "x");
             Assert.Equal(Path.Combine(folder, "x", "f.xml"), Normal(ApplicationData.GetFullPath(folder, "x\\f.xml", ApplicationData.FileExistsAction.Delete)));
             Assert.False(File.Exists(inFolder));

@@ -13,7 +13,7 @@ namespace LorreLia.Tests.Utilities
         [InlineData(3.2 / 6, 0, 204, 255)]
         [InlineData(4.2 / 6, 51, 0, 255)]
         [InlineData(5.2 / 6, 255, 0, 204)]
-        [InlineData(1.0, 128, 128, 128)]
+        [InlineData(1.0, 255, 0, 0)]
         public void FromHSL_EachSextant(double h, byte r, byte g, byte b)
         {
             var rgb = ColorRGB.FromHSL(h, 1, 0.5);

@@ -28,6 +28,8 @@ namespace LorreLia.Tests.Utilities
             ApplicationData.RenameFile("s.xml", "r.xml");
             Assert.Null(ApplicationData.DeserializeXml(typeof(Sample), "s.xml"));
             Assert.Equal("a", ((Sample)ApplicationData.DeserializeXml(typeof(Sample), "r.xml", true)).Name);
+            ApplicationData.RenameFile("missing.xml", "r.xml");
+            Assert.Equal("a", ((Sample)ApplicationData.DeserializeXml(typeof(Sample), "r.xml")).Name);
             ApplicationData.DeleteFile("r.xml");
             Assert.False(File.Exists(Roaming("LorreLia", "Tools", "r.xml")));
         }

@@ -237,19 +237,17 @@ namespace LorreLia.Utilities.AppDomainUtils
 		{
 			string path1 = Folder;
 
-			// Subfolders within FileName are created only when Folder itself did not exist yet.
+			// Subfolders within FileName are created too, whether or not Folder existed.
 			// The last segment is skipped because it is the file name.
 			if (!Directory.Exists(path1))
-			{
 				Directory.CreateDirectory(path1);
-				string[] folders = FileName.Split('\\');
-				string tmp = Folder;
-				for (int i = 0; i < folders.Length - 1; i++)
-				{
-					tmp = tmp + "\\" + folders[i];
-					if (!Directory.Exists(tmp))
-						Directory.CreateDirectory(tmp);
-				}
+			string[] folders = FileName.Split('\\');
+			string tmp = Folder;
+			for (int i = 0; i < folders.Length - 1; i++)
+			{
+				tmp = tmp + "\\" + folders[i];
+				if (!Directory.Exists(tmp))
+					Directory.CreateDirectory(tmp);
 			}
 
 			// The path is joined with a plain backslash, so a Folder ending in a separator gives a
@@ -276,7 +274,7 @@ namespace LorreLia.Utilities.AppDomainUtils
 							do
 							{
 								string name1 = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-								fullName = Path.Combine(path1, name1);
+								fullName = Path.Combine(path1, Path.GetDirectoryName(FileName), name1);
 								i++;
 							} while (File.Exists(fullName));
 						}
@@ -287,7 +285,7 @@ namespace LorreLia.Utilities.AppDomainUtils
 						do
 						{
 							string name1 = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
-							fullName = Path.Combine(path1, name1);
+							fullName = Path.Combine(path1, Path.GetDirectoryName(FileName), name1);
 							index++;
 						} while (File.Exists(fullName));
 
@@ -350,9 +348,8 @@ namespace LorreLia.Utilities.AppDomainUtils
 				}
 			}
 
-			// The indexed names below use FileName's own directory part dropped by
-			// GetFileNameWithoutExtension. A FileName with a subpath is therefore renamed into the
-			// product folder itself.
+			// The indexed names below keep FileName's own directory part, which
+			// GetFileNameWithoutExtension drops.
 			var fullName = folder = filename + "\\" + FileName;
 			if (File.Exists(fullName))
 			{
@@ -375,7 +372,7 @@ namespace LorreLia.Utilities.AppDomainUtils
 							do
 							{
 								string name1 = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-								fullName = Path.Combine(filename, name1);
+								fullName = Path.Combine(filename, Path.GetDirectoryName(FileName), name1);
 								i++;
 							} while (File.Exists(fullName));
 						}
@@ -386,7 +383,7 @@ namespace LorreLia.Utilities.AppDomainUtils
 						do
 						{
 							string name1 = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
-							fullName = Path.Combine(filename, name1);
+							fullName = Path.Combine(filename, Path.GetDirectoryName(FileName), name1);
 							index++;
 						} while (File.Exists(fullName));
 
@@ -526,7 +523,7 @@ namespace LorreLia.Utilities.AppDomainUtils
 							do
 							{
 								string name1 = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-								fullName = Path.Combine(folder, name1);
+								fullName = Path.Combine(folder, Path.GetDirectoryName(FileName), name1);
 								i++;
 							} while (File.Exists(fullName));
 						}
@@ -537,7 +534,7 @@ namespace LorreLia.Utilities.AppDomainUtils
 						do
 						{
 							string name1 = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
-							fullName = Path.Combine(folder, name1);
+							fullName = Path.Combine(folder, Path.GetDirectoryName(FileName), name1);
 							index++;
 						} while (File.Exists(fullName));
 
@@ -654,7 +651,7 @@ namespace LorreLia.Utilities.AppDomainUtils
 				else
 					return null;
 			}
-			catch (Exception)
+			catch (Exception) when (catchExceptions)
 			{
 				return null;
 			}
@@ -674,16 +671,16 @@ namespace LorreLia.Utilities.AppDomainUtils
 		}
 
 		/// <summary>
-		/// The target is deleted first and then copied over. Failures are swallowed, so a half-done
-		/// rename can leave both files or neither target.
+		/// The source is copied over the target and then deleted. Failures are swallowed; a failed
+		/// copy leaves the target as it was.
 		/// </summary>
 		public static void RenameFile(string pathOld, string pathNew)
 		{
 			try
 			{
 				string fileOld = GetFileName(pathOld, false);
-				string fileNew = GetFileName(pathNew, true);
-				File.Copy(fileOld, fileNew);
+				string fileNew = GetFileName(pathNew, false);
+				File.Copy(fileOld, fileNew, true);
 				File.Delete(fileOld);
 			}
 			catch (Exception)

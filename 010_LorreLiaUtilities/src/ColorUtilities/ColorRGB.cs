@@ -78,7 +78,7 @@ namespace LorreLia.Utilities.ColorUtilities
                 sv = (v - m) / v;
                 // After H is scaled by 6, its whole part picks one of the six 60-degree hue
                 // sectors and its fraction is the position within that sector. H = 1.0 gives
-                // sextant 6, which falls to default and leaves grey at L.
+                // sextant 6, the same hue as 0.
                 H *= 6.0;
                 sextant = (int)H;
                 fract = H - sextant;
@@ -89,6 +89,7 @@ namespace LorreLia.Utilities.ColorUtilities
                 switch (sextant)
                 {
                     case 0:
+                    case 6:
                         r = v;
                         g = mid1;
                         b = m;
