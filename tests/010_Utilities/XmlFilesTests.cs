@@ -92,7 +92,8 @@ namespace LorreLia.Tests.Utilities
             File.WriteAllText(source, "data");
             var copy = ApplicationData.CopyFile2IsolatedStorage(source, "copy.txt");
             Assert.Equal("data", File.ReadAllText(copy));
-            Assert.Equal(string.Empty, ApplicationData.CopyFile2IsolatedStorage(source + ".none", "copy2.txt"));
+            Assert.Equal(string.Empty, ApplicationData.CopyFile2IsolatedStorage(source + ".none", "copy.txt"));
+            Assert.Equal("data", File.ReadAllText(copy));
             Assert.True(ApplicationData.CheckWritePermissionsInApplicationDataFolder());
             Assert.True(ApplicationData.CheckWritePermissionsInApplicationDataFolder(Root));
             Assert.False(File.Exists(Path.Combine(Root, "test_Permissions.txt")));

@@ -756,11 +756,12 @@ namespace LorreLia.Utilities.AppDomainUtils
 		public static string CopyFile2IsolatedStorage(string sourceFullFileName, string destinationFileName)
 		{
 
-			// Any existing destination is deleted first. An empty string means the copy failed.
-			string sFrom = GetFileName(destinationFileName, true);
+			// Any existing destination is overwritten once the copy succeeds. An empty string means
+			// the copy failed.
+			string sFrom = GetFileName(destinationFileName, false);
 			try
 			{
-				System.IO.File.Copy(sourceFullFileName, sFrom);
+				System.IO.File.Copy(sourceFullFileName, sFrom, true);
 				return sFrom;
 			}
 			catch
