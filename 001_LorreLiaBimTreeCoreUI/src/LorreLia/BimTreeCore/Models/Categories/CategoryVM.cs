@@ -113,9 +113,9 @@ public class CategoryVM : BindableBase, IEquatable<CategoryVM>, ISelectedItemVM
 
   public override bool Equals(object obj) => Equals(obj as CategoryVM);
 
-  public bool Equals(CategoryVM other) => Cat.Id == other?.Cat?.Id;
+  public bool Equals(CategoryVM other) => other != null && Cat?.Id == other.Cat?.Id;
 
-  public override int GetHashCode() => Cat.Id.GetHashCode();
+  public override int GetHashCode() => Cat?.Id.GetHashCode() ?? 0;
 
   #endregion
 }
