@@ -54,7 +54,7 @@ namespace LorreLia.Revit.FramingExtensions4D.Forms
         private TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(
             "globalCaptionWindowFraming".GetString(),
             @"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Window_Framing.png",
-            "WindowFraming", @"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Window_Framing.png");
+            "WindowFraming", "OpeningFrame");
 
         private TreeNodeInfoVM _doorFraming = new TreeNodeInfoVM(
             "globalCaptionDoorFraming".GetString(),
