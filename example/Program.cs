@@ -38,19 +38,19 @@ namespace LorreLia.Example
             Member("Plate", new XYZ(0, 0, 9.5), new XYZ(12, 0, 9.5));
 
             var members = new ElementsProviderOfType(typeof(FamilyInstance)).Provide(doc);
-            Console.WriteLine("Framing members (J15): " + string.Join(", ", members.Select(m => m.Name + " " + m.Id)));
+            Console.WriteLine("Framing members: " + string.Join(", ", members.Select(m => m.Name + " " + m.Id)));
 
             var measurer = new SingleElementMeasurerGeneric(new DocumentContainer(new UIDocument(doc)), new ElementMeasureRule { DimensionType = dimensionType },
                 new DimensionTypesRepository(doc), null);
             var dimension = measurer.Measure(plate).Single();
-            Console.WriteLine($"Plate dimension (J12): {dimension.Value} ft in view '{dimension.View.Name}', type '{dimension.DimensionType.Name}'");
+            Console.WriteLine($"Plate dimension: {dimension.Value} ft in view '{dimension.View.Name}', type '{dimension.DimensionType.Name}'");
 
-            Console.WriteLine("Stud CNC file (J06): " + FileNameProviderBtl.Create(new ElementNames()).GetFileName(stud));
+            Console.WriteLine("Stud CNC file: " + FileNameProviderBtl.Create(new ElementNames()).GetFileName(stud));
 
             var comparer = new LineComparer();
             var lines = members.Select(m => (Line)((LocationCurve)m.Location).Curve).ToList();
             var sameAsPlate = Line.CreateBound(new XYZ(0, 0, 0), new XYZ(12, 0, 0));
-            Console.WriteLine($"Plate line equals a new line on the same points (J22): {comparer.Equals(lines[1], sameAsPlate)}; equals the stud's: {comparer.Equals(lines[1], lines[0])}");
+            Console.WriteLine($"Plate line equals a new line on the same points: {comparer.Equals(lines[1], sameAsPlate)}; equals the stud's: {comparer.Equals(lines[1], lines[0])}");
         }
     }
 }
