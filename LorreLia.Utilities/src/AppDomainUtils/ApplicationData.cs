@@ -21,16 +21,16 @@ namespace LorreLia.Utilities.AppDomainUtils
 		/// <returns></returns>
 		public static string GetFileName(string FileName, bool DeleteIfExist)
 		{
-			var v_DeleteIfExist = DeleteIfExist ?  FileExistsAction.Delete  : FileExistsAction.None ;
+			var fileExistsAction = DeleteIfExist ?  FileExistsAction.Delete  : FileExistsAction.None ;
 
-			return GetFileName(FileName, v_DeleteIfExist);
+			return GetFileName(FileName, fileExistsAction);
 		}
 
 		public static string GetFileNameInToolsFolder(string FileName, bool DeleteIfExist)
 		{
-			var v_DeleteIfExist = DeleteIfExist ? FileExistsAction.Delete : FileExistsAction.None;
+			var fileExistsAction = DeleteIfExist ? FileExistsAction.Delete : FileExistsAction.None;
 
-			return GetFileNameInToolsFolder(FileName, v_DeleteIfExist);
+			return GetFileNameInToolsFolder(FileName, fileExistsAction);
 		}
 
 
@@ -49,8 +49,8 @@ namespace LorreLia.Utilities.AppDomainUtils
             subProductE10 = ConfigAppDomain.GetValue("ApplicationData_SubProductE10_HACK", subProductE10);
             // The final folder is ApplicationData\product\subproduct. Any value that is present
             // under the _HACK key replaces the subproduct folder name.
-            var filename = Path.Combine(productE10, subProductE10);
-            return Path.Combine(applicationDataFolder, filename);
+            var relativeFolder = Path.Combine(productE10, subProductE10);
+            return Path.Combine(applicationDataFolder, relativeFolder);
 
         }
 
@@ -78,8 +78,8 @@ namespace LorreLia.Utilities.AppDomainUtils
 
             var productE10 = ConfigAppDomain.GetValue("ApplicationData_ProductE10", AcE10ProductE10);
             var subProduct = toolName;
-            var filename = Path.Combine(productE10, subProduct);
-            var value = Path.Combine(applicationDataFolder, filename);
+            var relativeFolder = Path.Combine(productE10, subProduct);
+            var value = Path.Combine(applicationDataFolder, relativeFolder);
             if (createIfNotExist && !InputOutputUtilities.DirectoryExists(value))
             {
                 InputOutputUtilities.CreateDirectory(value);
@@ -112,7 +112,7 @@ namespace LorreLia.Utilities.AppDomainUtils
 			// The name is cleaned before use. It may still hold subfolders, which are split off
 			// below.
 			FileName = StringUtils.PrepareFileName(FileName);
-			string path1 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+			string applicationDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             var AcE10ProductE10 = LorreLia.Utilities.Properties.Resources.ApplicationData_ProductE10;
             var AcE10SubProductE10 = LorreLia.Utilities.Properties.Resources.ApplicationData_SubProductE10;
 
@@ -128,22 +128,22 @@ namespace LorreLia.Utilities.AppDomainUtils
             subProductE10 = ConfigAppDomain.GetValue("ApplicationData_SubProductE10_HACK", subProductE10);
 
 
-			string filename = Path.Combine(productE10, subProductE10);
+			string relativeFolder = Path.Combine(productE10, subProductE10);
 
 			// FileName may contain a relative subpath. Splitting the combined path lets those
 			// subfolders join the folder to be created.
-			string fullNameOrginal = Path.Combine(filename, FileName);
-			string fileName = Path.GetFileName(fullNameOrginal);
-			filename = Path.GetDirectoryName(fullNameOrginal);
+			string relativeFullName = Path.Combine(relativeFolder, FileName);
+			string fileName = Path.GetFileName(relativeFullName);
+			relativeFolder = Path.GetDirectoryName(relativeFullName);
 
-			string folder = Path.Combine(path1, filename);
+			string folder = Path.Combine(applicationDataFolder, relativeFolder);
 
 			if (!Directory.Exists(folder))
 			{
 				// Each level is created in turn under ApplicationData. The split is on backslash
 				// only, so forward slashes in the product settings stay inside one segment.
-				string[] folders = filename.Split('\\');
-				string tmp = path1;
+				string[] folders = relativeFolder.Split('\\');
+				string tmp = applicationDataFolder;
 				foreach (var folderName in folders)
 				{
 					tmp = Path.Combine(tmp, folderName);
@@ -178,8 +178,8 @@ namespace LorreLia.Utilities.AppDomainUtils
 							{
 								// The name is built from FileName as passed, which may include its
 								// subpath. The combined result can therefore repeat the subfolder.
-								string name1 = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-								fullName = Path.Combine(folder, name1);
+								string indexedName = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
+								fullName = Path.Combine(folder, indexedName);
 								i++;
 							} while (File.Exists(fullName));
 						}
@@ -191,8 +191,8 @@ namespace LorreLia.Utilities.AppDomainUtils
 
 						do
 						{
-							string name1 = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
-							fullName = Path.Combine(folder, name1);
+							string indexedName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
+							fullName = Path.Combine(folder, indexedName);
 							index++;
 						} while (File.Exists(fullName));
 
@@ -208,15 +208,15 @@ namespace LorreLia.Utilities.AppDomainUtils
 		/// </summary>
 		public static string GetFileNameInUserLocal(string Folder, string FileName, FileExistsAction fileExistsAction)
 		{
-			string path1 = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+			string localApplicationDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
 
 
-			string folder = Path.Combine(path1, Folder);
+			string folder = Path.Combine(localApplicationDataFolder, Folder);
 
 			if (!Directory.Exists(folder))
 			{
 				string[] folders = Folder.Split('\\');
-				string tmp = path1;
+				string tmp = localApplicationDataFolder;
 				for (int i = 0; i < folders.Length; i++)
 				{
 					tmp = tmp + "\\" + folders[i];
@@ -235,12 +235,10 @@ namespace LorreLia.Utilities.AppDomainUtils
 
 		public static string GetFileNameInFolder(string FileName, string Folder, FileExistsAction fileExistsAction)
 		{
-			string path1 = Folder;
-
 			// Subfolders within FileName are created too, whether or not Folder existed.
 			// The last segment is skipped because it is the file name.
-			if (!Directory.Exists(path1))
-				Directory.CreateDirectory(path1);
+			if (!Directory.Exists(Folder))
+				Directory.CreateDirectory(Folder);
 			string[] folders = FileName.Split('\\');
 			string tmp = Folder;
 			for (int i = 0; i < folders.Length - 1; i++)
@@ -252,7 +250,7 @@ namespace LorreLia.Utilities.AppDomainUtils
 
 			// The path is joined with a plain backslash, so a Folder ending in a separator gives a
 			// doubled separator.
-			var fullName = path1 + "\\" + FileName;
+			var fullName = Folder + "\\" + FileName;
 			if (File.Exists(fullName))
 			{
 				switch (fileExistsAction)
@@ -273,8 +271,8 @@ namespace LorreLia.Utilities.AppDomainUtils
 
 							do
 							{
-								string name1 = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-								fullName = Path.Combine(path1, Path.GetDirectoryName(FileName), name1);
+								string indexedName = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
+								fullName = Path.Combine(Folder, Path.GetDirectoryName(FileName), indexedName);
 								i++;
 							} while (File.Exists(fullName));
 						}
@@ -284,8 +282,8 @@ namespace LorreLia.Utilities.AppDomainUtils
 
 						do
 						{
-							string name1 = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
-							fullName = Path.Combine(path1, Path.GetDirectoryName(FileName), name1);
+							string indexedName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
+							fullName = Path.Combine(Folder, Path.GetDirectoryName(FileName), indexedName);
 							index++;
 						} while (File.Exists(fullName));
 
@@ -329,17 +327,16 @@ namespace LorreLia.Utilities.AppDomainUtils
 		/// </summary>
 		public static string GetFileNameInToolsFolder(string FileName, FileExistsAction fileExistsAction)
 		{
-			string path1 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+			string applicationDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             var AcE10ProductE10 = LorreLia.Utilities.Properties.Resources.ApplicationData_ProductE10;
 
             string productE10 = ConfigAppDomain.GetValue("ApplicationData_ProductE10", AcE10ProductE10);
 
-			string filename = Path.Combine(path1, productE10);
-			string folder;
-			if (!Directory.Exists(filename))
+			string productFolder = Path.Combine(applicationDataFolder, productE10);
+			if (!Directory.Exists(productFolder))
 			{
 				string[] folders = productE10.Split('\\');
-				string tmp = path1;
+				string tmp = applicationDataFolder;
 				for (int i = 0; i < folders.Length; i++)
 				{
 					tmp = tmp + "\\" + folders[i];
@@ -350,7 +347,7 @@ namespace LorreLia.Utilities.AppDomainUtils
 
 			// The indexed names below keep FileName's own directory part, which
 			// GetFileNameWithoutExtension drops.
-			var fullName = folder = filename + "\\" + FileName;
+			var fullName = productFolder + "\\" + FileName;
 			if (File.Exists(fullName))
 			{
 				switch (fileExistsAction)
@@ -371,8 +368,8 @@ namespace LorreLia.Utilities.AppDomainUtils
 
 							do
 							{
-								string name1 = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-								fullName = Path.Combine(filename, Path.GetDirectoryName(FileName), name1);
+								string indexedName = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
+								fullName = Path.Combine(productFolder, Path.GetDirectoryName(FileName), indexedName);
 								i++;
 							} while (File.Exists(fullName));
 						}
@@ -382,8 +379,8 @@ namespace LorreLia.Utilities.AppDomainUtils
 
 						do
 						{
-							string name1 = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
-							fullName = Path.Combine(filename, Path.GetDirectoryName(FileName), name1);
+							string indexedName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
+							fullName = Path.Combine(productFolder, Path.GetDirectoryName(FileName), indexedName);
 							index++;
 						} while (File.Exists(fullName));
 
@@ -415,15 +412,15 @@ namespace LorreLia.Utilities.AppDomainUtils
 		{
 			// The explicit product and subproduct folders bypass the AppDomain overrides and the
 			// _HACK key.
-			var accomplishment = Path.Combine(productFolder, subProductFolder);
+			var relativeFolder = Path.Combine(productFolder, subProductFolder);
 
-			var path1 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-			string folder = Path.Combine(path1, accomplishment);
+			var applicationDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+			string folder = Path.Combine(applicationDataFolder, relativeFolder);
 
 			if (!Directory.Exists(folder))
 			{
-				string[] folders = accomplishment.Split('\\');
-				string tmp = path1;
+				string[] folders = relativeFolder.Split('\\');
+				string tmp = applicationDataFolder;
 				for (int i = 0; i < folders.Length; i++)
 				{
 					tmp = tmp + "\\" + folders[i];
@@ -472,9 +469,9 @@ namespace LorreLia.Utilities.AppDomainUtils
 		/// <returns></returns>
 		public static object DeserializeXml(Type oSerializationClass, string sFileName, string productFolder, string subProductFolder)
 		{
-			var accomplishment = Path.Combine(productFolder, subProductFolder);
+			var relativeFolder = Path.Combine(productFolder, subProductFolder);
 
-			var folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), accomplishment);
+			var folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), relativeFolder);
 			// No folder is created on this read path.
 			var fileName = GetFullPath(folder, sFileName, FileExistsAction.None);
 
@@ -487,9 +484,9 @@ namespace LorreLia.Utilities.AppDomainUtils
 
 		public static string GetFilePath(string sFileName, string productFolder, string subProductFolder)
 		{
-			var accomplishment = Path.Combine(productFolder, subProductFolder);
+			var relativeFolder = Path.Combine(productFolder, subProductFolder);
 
-			var folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), accomplishment);
+			var folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), relativeFolder);
 			var fileName = GetFullPath(folder, sFileName, FileExistsAction.None);
 
 			return fileName;
@@ -522,8 +519,8 @@ namespace LorreLia.Utilities.AppDomainUtils
 
 							do
 							{
-								string name1 = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-								fullName = Path.Combine(folder, Path.GetDirectoryName(FileName), name1);
+								string indexedName = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
+								fullName = Path.Combine(folder, Path.GetDirectoryName(FileName), indexedName);
 								i++;
 							} while (File.Exists(fullName));
 						}
@@ -533,8 +530,8 @@ namespace LorreLia.Utilities.AppDomainUtils
 
 						do
 						{
-							string name1 = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
-							fullName = Path.Combine(folder, Path.GetDirectoryName(FileName), name1);
+							string indexedName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
+							fullName = Path.Combine(folder, Path.GetDirectoryName(FileName), indexedName);
 							index++;
 						} while (File.Exists(fullName));
 
@@ -549,8 +546,8 @@ namespace LorreLia.Utilities.AppDomainUtils
 			var folder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 			// Only the resource names are used here. AppDomain overrides are ignored, so this can
 			// probe a different folder than GetFileName writes to.
-			string accomplishment = System.IO.Path.Combine(LorreLia.Utilities.Properties.Resources.ApplicationData_ProductE10, LorreLia.Utilities.Properties.Resources.ApplicationData_SubProductE10);
-			var productPath = Path.Combine(folder, accomplishment);
+			string relativeFolder = System.IO.Path.Combine(LorreLia.Utilities.Properties.Resources.ApplicationData_ProductE10, LorreLia.Utilities.Properties.Resources.ApplicationData_SubProductE10);
+			var productPath = Path.Combine(folder, relativeFolder);
 			var testFile = productPath + "\\test_Permissions.txt";
 			// When the product folder is missing, the ApplicationData root is tested instead.
 			if (Directory.Exists(productPath))
@@ -728,8 +725,8 @@ namespace LorreLia.Utilities.AppDomainUtils
 
 		public static string GetFolderPath(string productFolder, string subProductFolder)
 		{
-			var accomplishment = Path.Combine(productFolder, subProductFolder);
-			var folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), accomplishment);
+			var relativeFolder = Path.Combine(productFolder, subProductFolder);
+			var folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), relativeFolder);
 			return folder;
 		}
 
@@ -817,32 +814,32 @@ namespace LorreLia.Utilities.AppDomainUtils
 		{
 			try
 			{
-				var libaryPaths = application.ControlledApplication.GetLibraryPaths();
+				var libraryPaths = application.ControlledApplication.GetLibraryPaths();
 				var t4bDisplayName = "T4B " + displayName;
 				bool hasChange = false;
 
-				if (libaryPaths.ContainsKey(displayName))
+				if (libraryPaths.ContainsKey(displayName))
 				{
-					libaryPaths.Remove(displayName);
+					libraryPaths.Remove(displayName);
 					hasChange = true;
 				}
 
-				if (libaryPaths.ContainsKey(t4bDisplayName))
+				if (libraryPaths.ContainsKey(t4bDisplayName))
 				{
-					libaryPaths.Remove(t4bDisplayName);
+					libraryPaths.Remove(t4bDisplayName);
 					hasChange = true;
 				}
 
 				t4bDisplayName = "T4R " + displayName;
-				if (libaryPaths.ContainsKey(t4bDisplayName))
+				if (libraryPaths.ContainsKey(t4bDisplayName))
 				{
-					libaryPaths.Remove(t4bDisplayName);
+					libraryPaths.Remove(t4bDisplayName);
 					hasChange = true;
 				}
 
 				if (hasChange)
 				{
-					application.ControlledApplication.SetLibraryPaths(libaryPaths);
+					application.ControlledApplication.SetLibraryPaths(libraryPaths);
 				}
 			}
 			catch
@@ -871,7 +868,7 @@ namespace LorreLia.Utilities.AppDomainUtils
     {
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            return GetValue("ZaltezaCadRevitBidExtentionsE10.LibraryPathFull", "").ToString();
+            return GetValue("ZaltezaCadRevitBidExtentionsE10.LibraryPathFull", "");
         }
 
 
@@ -889,7 +886,7 @@ namespace LorreLia.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPath()
         {
-            return GetValue("ZaltezaCadRevitBidExtentionsE10.LibraryPath", "").ToString();
+            return GetValue("ZaltezaCadRevitBidExtentionsE10.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -907,7 +904,7 @@ namespace LorreLia.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("LorreLia.Domain.LibraryPath", "").ToString();
+                return GetValue("LorreLia.Domain.LibraryPath", "");
             }
             catch
             {
@@ -920,7 +917,7 @@ namespace LorreLia.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -1046,7 +1043,7 @@ namespace LorreLia.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            return GetValue("ZaltezaCadRevitBidExtentionsE10.ComponentDisplayName", "").ToString();
+            return GetValue("ZaltezaCadRevitBidExtentionsE10.ComponentDisplayName", "");
         }
         public static void SetActiveFunction(string value)
         {
@@ -1054,7 +1051,7 @@ namespace LorreLia.Utilities.AppDomainUtils
         }
         public static string GetActiveFunction()
         {
-            return GetValue("ZaltezaCadRevitBidExtentionsE10.ActiveFunction", "").ToString();
+            return GetValue("ZaltezaCadRevitBidExtentionsE10.ActiveFunction", "");
         }
 
 
@@ -1069,7 +1066,7 @@ namespace LorreLia.Utilities.AppDomainUtils
         }
         public static string GetDisplayVersion()
         {
-            return GetValue("ZaltezaCadRevitBidExtentionsE10.DisplayVersion", "").ToString();
+            return GetValue("ZaltezaCadRevitBidExtentionsE10.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -1078,7 +1075,7 @@ namespace LorreLia.Utilities.AppDomainUtils
         }
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("ZaltezaCadRevitBidExtentionsE10.ProgramDataForlder", "").ToString();
+            return GetValue("ZaltezaCadRevitBidExtentionsE10.ProgramDataForlder", "");
         }
 
         public static void ShowHelp()
