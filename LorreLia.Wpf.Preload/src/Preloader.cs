@@ -12,28 +12,28 @@ namespace LorreLia.Wpf.Preload
 		/// </summary>
 		public static void Load()
 		{
-			// ✅ Загрузка стилей расширений WPF
+			// Загрузка стилей расширений WPF
 			new Extensions.WpfStylesPreload();
 
-			// ✅ Загрузка основных стилей WPF
+			// Загрузка основных стилей WPF
 			new Styles.WpfStylesPreload();
 
-			// ✅ Загрузка сборки элементов управления WPF
+			// Загрузка сборки элементов управления WPF
 			new Controls.Preload();
 
-			// ✅ Загрузка общей сборки WPF
+			// Загрузка общей сборки WPF
 			new Common.Preload();
 
-			// ✅ Загрузка сборки WpfControls
+			// Загрузка сборки WpfControls
 			new Ac.WpfControls.IntegerUpDown();
 
-			// ✅ Загрузка TreeListViewControl
+			// Загрузка TreeListViewControl
 			new TreeListViewControl.TreeListViewCustom.TextChangedBehavior();
 
-			// ✅ Загрузка HelpWindow
+			// Загрузка HelpWindow
 			new HelpWindow.ToolTipModlessWindow.HelpItem();
 
-			// ✅ Загрузка Microsoft.Xaml.Behaviors
+			// Загрузка Microsoft.Xaml.Behaviors
 			new Microsoft.Xaml.Behaviors.Media.PlaySoundAction();
 		}
 	}

@@ -14,14 +14,14 @@ namespace LorreLia.ElementExtentions.StorageClasses
 
         public InsertedElementDataItem AddItem(Element RelatedElement, Element InsertedElement)
         {
-            InsertedElementDataItem evpd_item = new InsertedElementDataItem();
+            InsertedElementDataItem newItem = new InsertedElementDataItem();
 
-            evpd_item.RelatedElement = RelatedElement;
-            evpd_item.InsertedElement = InsertedElement;
+            newItem.RelatedElement = RelatedElement;
+            newItem.InsertedElement = InsertedElement;
 
-            AddItem(evpd_item);
+            AddItem(newItem);
 
-            return evpd_item;
+            return newItem;
         }
 
         public void AddItem(InsertedElementDataItem item)

@@ -36,7 +36,7 @@ namespace LorreLia.Revit.FramingExtensions4D.Forms
         /// Only the factory methods and SetTo assign Ct. An instance built by the constructors
         /// alone keeps the enum's default value, and GetPreviewImage and SetTabNames then use it.
         /// </summary>
-        private Config.ConfigurationType ct;
+        private Config.ConfigurationType _ct;
 
         /// <summary>
         /// Field initializers run before any constructor body and call GetString each time. Every
@@ -154,8 +154,8 @@ namespace LorreLia.Revit.FramingExtensions4D.Forms
         }
         public Config.ConfigurationType Ct
         {
-            get { return ct; }
-            set { ct = value; }
+            get { return _ct; }
+            set { _ct = value; }
         }
         public TreeNodeInfoVM CommonSettings
         {
@@ -403,19 +403,19 @@ namespace LorreLia.Revit.FramingExtensions4D.Forms
             // exactly once per fresh instance. For example, a preview of "Nogging" becomes
             // "FloorNogging"; a second pass would give "FloorFloorNogging". CommonSettings gets a
             // full name above instead, and nodes not listed keep their unprefixed previews.
-            var r = "Floor";
-            fInfo.WallFraming.PreviewResourceImage = r + fInfo.WallFraming.PreviewResourceImage;
-            fInfo.WindowFraming.PreviewResourceImage = r + fInfo.WindowFraming.PreviewResourceImage;
-            fInfo.DoorFraming.PreviewResourceImage = r + fInfo.DoorFraming.PreviewResourceImage;
-            fInfo.OpeningFraming.PreviewResourceImage = r + fInfo.OpeningFraming.PreviewResourceImage;
-            fInfo.LConnection.PreviewResourceImage = r + fInfo.LConnection.PreviewResourceImage;
-            fInfo.TConnection.PreviewResourceImage = r + fInfo.TConnection.PreviewResourceImage;
-            fInfo.FConnection.PreviewResourceImage = r + fInfo.FConnection.PreviewResourceImage;
-            fInfo.VConnection.PreviewResourceImage = r + fInfo.VConnection.PreviewResourceImage;
-            fInfo.Ridge.PreviewResourceImage = r + fInfo.Ridge.PreviewResourceImage;
-            fInfo.Nogging.PreviewResourceImage = r + fInfo.Nogging.PreviewResourceImage;
-            fInfo.Nogging2.PreviewResourceImage = r + fInfo.Nogging2.PreviewResourceImage;
-            fInfo.VerticalNogging.PreviewResourceImage = r + fInfo.VerticalNogging.PreviewResourceImage;
+            var hostName = "Floor";
+            fInfo.WallFraming.PreviewResourceImage = hostName + fInfo.WallFraming.PreviewResourceImage;
+            fInfo.WindowFraming.PreviewResourceImage = hostName + fInfo.WindowFraming.PreviewResourceImage;
+            fInfo.DoorFraming.PreviewResourceImage = hostName + fInfo.DoorFraming.PreviewResourceImage;
+            fInfo.OpeningFraming.PreviewResourceImage = hostName + fInfo.OpeningFraming.PreviewResourceImage;
+            fInfo.LConnection.PreviewResourceImage = hostName + fInfo.LConnection.PreviewResourceImage;
+            fInfo.TConnection.PreviewResourceImage = hostName + fInfo.TConnection.PreviewResourceImage;
+            fInfo.FConnection.PreviewResourceImage = hostName + fInfo.FConnection.PreviewResourceImage;
+            fInfo.VConnection.PreviewResourceImage = hostName + fInfo.VConnection.PreviewResourceImage;
+            fInfo.Ridge.PreviewResourceImage = hostName + fInfo.Ridge.PreviewResourceImage;
+            fInfo.Nogging.PreviewResourceImage = hostName + fInfo.Nogging.PreviewResourceImage;
+            fInfo.Nogging2.PreviewResourceImage = hostName + fInfo.Nogging2.PreviewResourceImage;
+            fInfo.VerticalNogging.PreviewResourceImage = hostName + fInfo.VerticalNogging.PreviewResourceImage;
             // Brace is assigned its own value, so its preview stays without the "Floor" prefix.
             fInfo.Brace.PreviewResourceImage = fInfo.Brace.PreviewResourceImage;
             return fInfo;
@@ -484,19 +484,19 @@ namespace LorreLia.Revit.FramingExtensions4D.Forms
             fInfo.TConnection.IsVisible = false;
             fInfo.VConnection.IsVisible = false;
             fInfo.Ridge.DisplayName = "globalCaptionRidgeStudFloor".GetString();
-            var r = "Roof";
-            fInfo.WallFraming.PreviewResourceImage = r + fInfo.WallFraming.PreviewResourceImage;
-            fInfo.WindowFraming.PreviewResourceImage = r + fInfo.WindowFraming.PreviewResourceImage;
-            fInfo.DoorFraming.PreviewResourceImage = r + fInfo.DoorFraming.PreviewResourceImage;
-            fInfo.OpeningFraming.PreviewResourceImage = r + fInfo.OpeningFraming.PreviewResourceImage;
-            fInfo.LConnection.PreviewResourceImage = r + fInfo.LConnection.PreviewResourceImage;
-            fInfo.TConnection.PreviewResourceImage = r + fInfo.TConnection.PreviewResourceImage;
-            fInfo.FConnection.PreviewResourceImage = r + fInfo.FConnection.PreviewResourceImage;
-            fInfo.VConnection.PreviewResourceImage = r + fInfo.VConnection.PreviewResourceImage;
-            fInfo.Ridge.PreviewResourceImage = r + fInfo.Ridge.PreviewResourceImage;
-            fInfo.Nogging.PreviewResourceImage = r + fInfo.Nogging.PreviewResourceImage;
-            fInfo.Nogging2.PreviewResourceImage = r + fInfo.Nogging2.PreviewResourceImage;
-            fInfo.VerticalNogging.PreviewResourceImage = r + fInfo.VerticalNogging.PreviewResourceImage;
+            var hostName = "Roof";
+            fInfo.WallFraming.PreviewResourceImage = hostName + fInfo.WallFraming.PreviewResourceImage;
+            fInfo.WindowFraming.PreviewResourceImage = hostName + fInfo.WindowFraming.PreviewResourceImage;
+            fInfo.DoorFraming.PreviewResourceImage = hostName + fInfo.DoorFraming.PreviewResourceImage;
+            fInfo.OpeningFraming.PreviewResourceImage = hostName + fInfo.OpeningFraming.PreviewResourceImage;
+            fInfo.LConnection.PreviewResourceImage = hostName + fInfo.LConnection.PreviewResourceImage;
+            fInfo.TConnection.PreviewResourceImage = hostName + fInfo.TConnection.PreviewResourceImage;
+            fInfo.FConnection.PreviewResourceImage = hostName + fInfo.FConnection.PreviewResourceImage;
+            fInfo.VConnection.PreviewResourceImage = hostName + fInfo.VConnection.PreviewResourceImage;
+            fInfo.Ridge.PreviewResourceImage = hostName + fInfo.Ridge.PreviewResourceImage;
+            fInfo.Nogging.PreviewResourceImage = hostName + fInfo.Nogging.PreviewResourceImage;
+            fInfo.Nogging2.PreviewResourceImage = hostName + fInfo.Nogging2.PreviewResourceImage;
+            fInfo.VerticalNogging.PreviewResourceImage = hostName + fInfo.VerticalNogging.PreviewResourceImage;
             fInfo.Brace.PreviewResourceImage = fInfo.Brace.PreviewResourceImage;
             return fInfo;
         }
@@ -684,45 +684,45 @@ namespace LorreLia.Revit.FramingExtensions4D.Forms
             }
             else
             {
-                var r = "Floor";
+                var hostName = "Floor";
                 if (ft == FrameHostType.RoofFrame)
-                    r = "Roof";
+                    hostName = "Roof";
                 fInfo.CommonSettings.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}_Flooring\Common_Settings.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}_Flooring\Common_Settings.png";
                 fInfo.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
                 fInfo.WallFraming.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}_Flooring\Wall_Framing.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}_Flooring\Wall_Framing.png";
                 fInfo.WindowFraming.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}_Flooring\Window_Framing.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}_Flooring\Window_Framing.png";
                 fInfo.WindowFraming.PreviewResourceImage = "LogOpeningFrame";
                 fInfo.DoorFraming.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}_Flooring\Door_Framing.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}_Flooring\Door_Framing.png";
                 fInfo.DoorFraming.PreviewResourceImage = "LogOpeningFrame";
                 fInfo.OpeningFraming.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}_Flooring\Opening_Framing.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}_Flooring\Opening_Framing.png";
                 fInfo.OpeningFraming.PreviewResourceImage = "LogOpeningFrame";
                 fInfo.LConnection.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}_Flooring\L_Connections.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}_Flooring\L_Connections.png";
                 fInfo.TConnection.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}_Flooring\T_Connections.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}_Flooring\T_Connections.png";
                 fInfo.FConnection.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}_Flooring\Free_End_Connection.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}_Flooring\Free_End_Connection.png";
                 fInfo.VConnection.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}_Flooring\V_Connections.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}_Flooring\V_Connections.png";
                 fInfo.Ridge.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}_Flooring\Ridge.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}_Flooring\Ridge.png";
                 fInfo.Nogging.PreviewResourceImage = "LogOpeningFrame";
                 fInfo.Nogging.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}_Flooring\Common_Settings.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}_Flooring\Common_Settings.png";
                 fInfo.Nogging2.PreviewResourceImage = "LogOpeningFrame";
                 fInfo.Nogging2.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}_Flooring\Common_Settings.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}_Flooring\Common_Settings.png";
                 fInfo.VerticalNogging.PreviewResourceImage = "LogOpeningFrame";
                 fInfo.VerticalNogging.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}_Flooring\FLFlooring.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}_Flooring\FLFlooring.png";
                 fInfo.Nogging2.DisplayName = "Flooring";
                 fInfo.Brace.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}_Flooring\Bracing.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}_Flooring\Bracing.png";
                 fInfo.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
                 fInfo.WallFraming.IsVisible = true;
                 fInfo.WindowFraming.IsVisible = true;
@@ -741,11 +741,11 @@ namespace LorreLia.Revit.FramingExtensions4D.Forms
                 // Additional elements and cut openings reuse the framing folders, e.g.
                 // "...\Tree\FloorFrame\AddVer.png", the same icons GetFloorInfo uses.
                 fInfo.VerAdditionalElements.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}Frame\AddVer.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}Frame\AddVer.png";
                 fInfo.HorAdditionalElements.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}Frame\AddHor.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}Frame\AddHor.png";
                 fInfo.CutOpenings.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}Frame\CutOpenings.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}Frame\CutOpenings.png";
             }
             // These apply to both branches and run last. Brace visibility from the branch above is
             // replaced by the concrete-tool check, and cut openings are shown for siding, vertical
@@ -810,37 +810,37 @@ namespace LorreLia.Revit.FramingExtensions4D.Forms
             // from the framing folder instead.
             if (ft != FrameHostType.WallFrame)
             {
-                var r = "Floor";
+                var hostName = "Floor";
                 if (ft == FrameHostType.RoofFrame)
-                    r = "Roof";
+                    hostName = "Roof";
                 fInfo.CommonSettings.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}_Batten\Common_Settings.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}_Batten\Common_Settings.png";
                 fInfo.WallFraming.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}_Batten\Wall_Framing.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}_Batten\Wall_Framing.png";
                 fInfo.WindowFraming.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}_Batten\Window_Framing.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}_Batten\Window_Framing.png";
                 fInfo.DoorFraming.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}_Batten\Door_Framing.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}_Batten\Door_Framing.png";
                 fInfo.OpeningFraming.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}_Batten\Opening_Framing.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}_Batten\Opening_Framing.png";
                 fInfo.LConnection.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}_Batten\L_Connections.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}_Batten\L_Connections.png";
                 fInfo.TConnection.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}_Batten\T_Connections.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}_Batten\T_Connections.png";
                 fInfo.FConnection.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}_Batten\Free_End_Connection.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}_Batten\Free_End_Connection.png";
                 fInfo.VConnection.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}_Batten\V_Connections.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}_Batten\V_Connections.png";
                 fInfo.Ridge.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}_Batten\Ridge.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}_Batten\Ridge.png";
                 fInfo.Nogging.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}_Batten\Noging.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}_Batten\Noging.png";
                 fInfo.Nogging2.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}_Batten\Noging.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}_Batten\Noging.png";
                 fInfo.VerticalNogging.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}Frame\ContinuousNoging.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}Frame\ContinuousNoging.png";
                 fInfo.Brace.ResourceImage =
-                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{r}_Batten\Bracing.png";
+                    $@"pack://application:,,,/LorreLia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\{hostName}_Batten\Bracing.png";
                 fInfo.CommonSettings.PreviewResourceImage = "BattenWallFrame";
                 fInfo.Nogging.DisplayName = "Batten";
                 fInfo.LConnection.PreviewResourceImage = "BattenFreeEnd";
@@ -1148,27 +1148,26 @@ namespace LorreLia.Revit.FramingExtensions4D.Forms
         }
         public string GetPreviewImage(string tag, StudType studType)
         {
-            string result = "";
-            var ct = Ct;
-            switch (ct)
+            string prefix = "";
+            switch (Ct)
             {
                 case Config.ConfigurationType.Wood:
                     break;
                 case Config.ConfigurationType.WoodLog:
-                    result = "Log";
+                    prefix = "Log";
                     break;
                 case Config.ConfigurationType.HorizontalNailer:
                     break;
                 case Config.ConfigurationType.Siding:
-                    result = "Log";
+                    prefix = "Log";
                     break;
                 case Config.ConfigurationType.Batting:
-                    result = "Batten";
+                    prefix = "Batten";
                     break;
                 case Config.ConfigurationType.HorizontalPlankAndBeam:
                     break;
                 case Config.ConfigurationType.VerticalSiding:
-                    result = "VerticalSiding";
+                    prefix = "VerticalSiding";
                     break;
                 case Config.ConfigurationType.Anchorage:
                     break;
@@ -1181,9 +1180,9 @@ namespace LorreLia.Revit.FramingExtensions4D.Forms
             // Wood, RoofFrame, KingStud and tag "WindowFraming" give
             // "FloorWindowFraming_King_Studs". Siding shares the "Log" prefix. Wood on walls and
             // the types with an empty case use no prefix.
-            if (ct == Config.ConfigurationType.Wood && Ft != FrameHostType.WallFrame)
+            if (Ct == Config.ConfigurationType.Wood && Ft != FrameHostType.WallFrame)
             {
-                result = "Floor";
+                prefix = "Floor";
             }
             try
             {
@@ -1197,25 +1196,25 @@ namespace LorreLia.Revit.FramingExtensions4D.Forms
                         switch (studType)
                         {
                             case StudType.KingStud:
-                                return result + "WindowFraming_King_Studs";
+                                return prefix + "WindowFraming_King_Studs";
                             case StudType.SillStud:
-                                return result + "WindowFraming_Sill";
+                                return prefix + "WindowFraming_Sill";
                             case StudType.TrimmerStud:
-                                return result + "WindowFraming_Trimmer_Studs";
+                                return prefix + "WindowFraming_Trimmer_Studs";
                             case StudType.TopTrimmerStud:
-                                return result + "WindowFraming_Top_Trimmer_Studs";
+                                return prefix + "WindowFraming_Top_Trimmer_Studs";
                             case StudType.BottomCripleStud:
-                                return result + "WindowFraming_Bottom_Cripple_Studs";
+                                return prefix + "WindowFraming_Bottom_Cripple_Studs";
                             case StudType.TopCrippleStud:
-                                return result + "WindowFraming_Top_Cripple_Studs";
+                                return prefix + "WindowFraming_Top_Cripple_Studs";
                             case StudType.BottomTrimmerStud:
-                                return result + "WindowFraming_Bottom_Trimmer_Studs";
+                                return prefix + "WindowFraming_Bottom_Trimmer_Studs";
                             case StudType.HeaderStud:
                             case StudType.TopSupportHeaderStud:
-                                return result + "WindowFraming_Header";
+                                return prefix + "WindowFraming_Header";
                             default:
                                 // Unlisted stud types return the node's own preview name. That
-                                // name already carries any prefix a factory gave it, so result is
+                                // name already carries any prefix a factory gave it, so prefix is
                                 // not added again.
                                 return WindowFraming.PreviewResourceImage;
                         }
@@ -1223,20 +1222,20 @@ namespace LorreLia.Revit.FramingExtensions4D.Forms
                         switch (studType)
                         {
                             case StudType.KingStud:
-                                return result + "DoorFraming_King_Studs";
+                                return prefix + "DoorFraming_King_Studs";
                             case StudType.SillStud:
                                 // Door sills reuse the window sill picture name. For example,
                                 // Batting gives "BattenWindowFraming_Sill".
-                                return result + "WindowFraming_Sill";
+                                return prefix + "WindowFraming_Sill";
                             case StudType.TrimmerStud:
-                                return result + "DoorFraming_Trimmer_Studs";
+                                return prefix + "DoorFraming_Trimmer_Studs";
                             case StudType.TopTrimmerStud:
-                                return result + "DoorFraming_Top_Trimmer_Studs";
+                                return prefix + "DoorFraming_Top_Trimmer_Studs";
                             case StudType.TopCrippleStud:
-                                return result + "DoorFraming_Top_Cripple_Studs";
+                                return prefix + "DoorFraming_Top_Cripple_Studs";
                             case StudType.HeaderStud:
                             case StudType.TopSupportHeaderStud:
-                                return result + "DoorFraming_Header";
+                                return prefix + "DoorFraming_Header";
                             default:
                                 return DoorFraming.PreviewResourceImage;
                         }
@@ -1244,7 +1243,7 @@ namespace LorreLia.Revit.FramingExtensions4D.Forms
                         switch (studType)
                         {
                             case StudType.TopStud:
-                                return result + "WallFraming_Top_Plate";
+                                return prefix + "WallFraming_Top_Plate";
                             case StudType.BottomStud:
                                 // Here tag selects the bottom plate variant rather than a tree
                                 // node. The double underscore in "Bottom_Plate__Not_Cut" is part
@@ -1252,25 +1251,25 @@ namespace LorreLia.Revit.FramingExtensions4D.Forms
                                 switch (tag)
                                 {
                                     case "Bottom_Plate_Cut":
-                                        return result + "WallFraming_Bottom_Plate_Cut";
+                                        return prefix + "WallFraming_Bottom_Plate_Cut";
                                     case "Bottom_Plate__Not_Cut":
-                                        return result + "WallFraming_Bottom_Plate__Not_Cut";
+                                        return prefix + "WallFraming_Bottom_Plate__Not_Cut";
                                     default:
-                                        return result + "WallFraming_Bottom_Plate";
+                                        return prefix + "WallFraming_Bottom_Plate";
                                 }
                             case StudType.NoggingStud:
                                 // The tag itself is the picture name, prefixed by configuration.
                                 // For example, Batting and tag "Nogging" give "BattenNogging".
                                 // With a null tag only the prefix is returned, e.g. "Log".
-                                return result + tag;
+                                return prefix + tag;
                             case StudType.VerticalStud:
-                                return result + "WallFraming_Vertical_Stud";
+                                return prefix + "WallFraming_Vertical_Stud";
                             case StudType.WallEndFEnd:
                             // WallEndFEnd shares the default, so it and any stud type without a
-                            // case give result + "OpeningFrame", e.g.
+                            // case give prefix + "OpeningFrame", e.g.
                             // "VerticalSidingOpeningFrame".
                             default:
-                                return result + "OpeningFrame";
+                                return prefix + "OpeningFrame";
                         }
                 }
             }
@@ -1292,35 +1291,35 @@ namespace LorreLia.Revit.FramingExtensions4D.Forms
             {
                 if (treeTabs != null)
                 {
-                    foreach (var ruleParameterExtendedProviders in treeTabs)
+                    foreach (var treeNode in treeTabs)
                     {
                         try
                         {
                             // These tree nodes, and any with no RuleParamProvider, keep their
                             // current tab names.
-                            if (ruleParameterExtendedProviders?.RuleParamProvider != null &&
-                                ruleParameterExtendedProviders.TAG != "DetailsOnHorElements" &&
-                                ruleParameterExtendedProviders.TAG != "VerHoleElements" &&
-                                ruleParameterExtendedProviders.TAG != "DetailsOnStud" &&
-                                ruleParameterExtendedProviders.TAG != "AdditionalDetails" &&
-                                ruleParameterExtendedProviders.TAG != "HorAdditionalElements")
+                            if (treeNode?.RuleParamProvider != null &&
+                                treeNode.TAG != "DetailsOnHorElements" &&
+                                treeNode.TAG != "VerHoleElements" &&
+                                treeNode.TAG != "DetailsOnStud" &&
+                                treeNode.TAG != "AdditionalDetails" &&
+                                treeNode.TAG != "HorAdditionalElements")
                             {
-                                foreach (IRuleParameterExtendedProvider noggingInfoVm in
-                                    ruleParameterExtendedProviders.RuleParamProvider)
+                                foreach (IRuleParameterExtendedProvider tab in
+                                    treeNode.RuleParamProvider)
                                 {
                                     // "CustomDisplayName" skips both the renaming and the
                                     // double-tab walk below, because of the continue. The three
                                     // tags in the next branch skip only the renaming. If one of
                                     // them is a DoubleTabOpeningRuleParameterProviderBase, its
                                     // nested tabs are still renamed.
-                                    if (noggingInfoVm.TAG == "CustomDisplayName")
+                                    if (tab.TAG == "CustomDisplayName")
                                     {
                                         // Do not set names
                                         continue;
                                     }
-                                    else if (noggingInfoVm.TAG == "CustomHeaderSill" ||
-                                        noggingInfoVm.TAG == "JoinedOpeningBottomTrimmer" ||
-                                        noggingInfoVm.TAG == "JoinedTrimmerCustomType")
+                                    else if (tab.TAG == "CustomHeaderSill" ||
+                                        tab.TAG == "JoinedOpeningBottomTrimmer" ||
+                                        tab.TAG == "JoinedTrimmerCustomType")
                                     {
                                         // Do nothing
                                     }
@@ -1328,23 +1327,23 @@ namespace LorreLia.Revit.FramingExtensions4D.Forms
                                     {
                                         // GetTabName reads Ct, so Ct has to be set before
                                         // SetTabNames is called.
-                                        var tabName = GetTabName(Ct, noggingInfoVm.TAG, noggingInfoVm.GroupName,
-                                        noggingInfoVm.StudsType, mt);
+                                        var tabName = GetTabName(Ct, tab.TAG, tab.GroupName,
+                                        tab.StudsType, mt);
                                         // Nogging and block tabs get the string from their own
                                         // index method appended; other tabs take the bare name.
-                                        if (noggingInfoVm is NoggingInfoVM nvm)
+                                        if (tab is NoggingInfoVM nvm)
                                         {
-                                            noggingInfoVm.DisplayName = tabName +
+                                            tab.DisplayName = tabName +
                                                                         NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(
                                                                             nvm.Index);
                                         }
-                                        else if (noggingInfoVm is NoggingBlockVm bvm)
+                                        else if (tab is NoggingBlockVm bvm)
                                         {
-                                            noggingInfoVm.DisplayName = tabName + bvm.GetIndexString();
+                                            tab.DisplayName = tabName + bvm.GetIndexString();
                                         }
                                         else
                                         {
-                                            noggingInfoVm.DisplayName = tabName;
+                                            tab.DisplayName = tabName;
                                         }
                                     }
 
@@ -1353,45 +1352,45 @@ namespace LorreLia.Revit.FramingExtensions4D.Forms
                                     // alone. A failure in one nested item stops the rest of this
                                     // provider's rule parameters, but the loop carries on with the
                                     // next provider.
-                                    if (noggingInfoVm is DoubleTabOpeningRuleParameterProviderBase dp)
+                                    if (tab is DoubleTabOpeningRuleParameterProviderBase dp)
                                     {
                                         try
                                         {
-                                            foreach (var rpp in dp.RuleParameters) //double Tab opening
+                                            foreach (var ruleParameter in dp.RuleParameters) //double Tab opening
                                             {
-                                                if (rpp.ValueObject is ObservableCollectionEx<IRuleParameterExtendedProvider>
-                                                    providerEx1)
-                                                    foreach (var iRuleParameterExtendedProvider in providerEx1)
+                                                if (ruleParameter.ValueObject is ObservableCollectionEx<IRuleParameterExtendedProvider>
+                                                    nestedTabs)
+                                                    foreach (var nestedTab in nestedTabs)
                                                     {
                                                         // Only CustomHeaderSill and CustomDisplayName are
                                                         // excluded here. Nested JoinedOpeningBottomTrimmer
                                                         // and JoinedTrimmerCustomType tabs are renamed,
                                                         // unlike at the top level.
-                                                        if (iRuleParameterExtendedProvider != null &&
-                                                            iRuleParameterExtendedProvider.TAG !=
+                                                        if (nestedTab != null &&
+                                                            nestedTab.TAG !=
                                                             "CustomHeaderSill"
-                                                            && iRuleParameterExtendedProvider.TAG !=
+                                                            && nestedTab.TAG !=
                                                             "CustomDisplayName")
                                                         {
                                                             var name = GetTabName(Ct,
-                                                            iRuleParameterExtendedProvider.TAG,
-                                                            iRuleParameterExtendedProvider.GroupName, iRuleParameterExtendedProvider.StudsType, mt);
-                                                            if (iRuleParameterExtendedProvider is NoggingInfoVM nvm1)
+                                                            nestedTab.TAG,
+                                                            nestedTab.GroupName, nestedTab.StudsType, mt);
+                                                            if (nestedTab is NoggingInfoVM nvm1)
                                                             {
-                                                                iRuleParameterExtendedProvider.DisplayName =
+                                                                nestedTab.DisplayName =
                                                                     name + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(
                                                                         nvm1.Index);
                                                                 continue;
                                                             }
 
-                                                            if (iRuleParameterExtendedProvider is NoggingBlockVm nbvm)
+                                                            if (nestedTab is NoggingBlockVm nbvm)
                                                             {
-                                                                iRuleParameterExtendedProvider.DisplayName =
+                                                                nestedTab.DisplayName =
                                                                     name + nbvm.GetIndexString();
                                                             }
                                                             else
                                                             {
-                                                                iRuleParameterExtendedProvider.DisplayName = name;
+                                                                nestedTab.DisplayName = name;
                                                             }
                                                         }
                                                     }
@@ -1430,10 +1429,10 @@ namespace LorreLia.Revit.FramingExtensions4D.Forms
             {
                 if (st != StudType.INVALID)
                 {
-                    string sName = StudTypeUtilities.GetEnumName(st, ct, mt, tabTag);
-                    if (!string.IsNullOrWhiteSpace(sName))
+                    string studTypeName = StudTypeUtilities.GetEnumName(st, ct, mt, tabTag);
+                    if (!string.IsNullOrWhiteSpace(studTypeName))
                     {
-                        return sName;
+                        return studTypeName;
                     }
                 }
             }

@@ -30,8 +30,7 @@ namespace LorreLia.Utilities.ColorUtilities
 
 		public static implicit operator System.Drawing.Color(ColorRGB rgb)
 		{
-			System.Drawing.Color c = System.Drawing.Color.FromArgb(rgb.A, rgb.R, rgb.G, rgb.B);
-			return c;
+			return System.Drawing.Color.FromArgb(rgb.A, rgb.R, rgb.G, rgb.B);
 		}
 
 		public static explicit operator ColorRGB(System.Drawing.Color c)

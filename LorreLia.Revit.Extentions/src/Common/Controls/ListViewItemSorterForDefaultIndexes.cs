@@ -9,9 +9,9 @@ namespace LorreLia.Revit.Extentions.Common.Controls
         /// <summary>
         /// Sorting ascending by defaultIndex restores default order; a null row throws here.
         /// </summary>
-        public int Compare(ListViewFieldsOrderListClass index1, ListViewFieldsOrderListClass index2)
+        public int Compare(ListViewFieldsOrderListClass first, ListViewFieldsOrderListClass second)
         {
-            return index1.defaultIndex.CompareTo(index2.defaultIndex);
+            return first.defaultIndex.CompareTo(second.defaultIndex);
         }
     }
 }

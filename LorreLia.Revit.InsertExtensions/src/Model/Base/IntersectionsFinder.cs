@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
+using LorreLia.Utilities;
 using LorreLia.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Rules;
 using LorreLia.Revit.InsertExtensions.Searching.ElementSearchers;
 
@@ -62,9 +63,9 @@ namespace LorreLia.Revit.InsertExtensions.Model.Base
                 if (intersectionLine.Intersect(placed, out var results) != SetComparisonResult.Overlap)
                     continue;
                 var point = results.get_Item(0).XYZPoint;
-                if (intersectionSearchDirections?.Count > 0 && !intersectionSearchDirections.Any(d => d.Normalize().CrossProduct(placed.Direction).GetLength() < 1e-9))
+                if (intersectionSearchDirections?.Count > 0 && !intersectionSearchDirections.Any(d => d.Normalize().CrossProduct(placed.Direction).GetLength() < DoubleUtilities.Tolerance))
                     continue;
-                if (elementPlanes?.Count > 0 && !elementPlanes.Any(p => Math.Abs((point - p.Origin).DotProduct(p.Normal.Normalize())) < 1e-9))
+                if (elementPlanes?.Count > 0 && !elementPlanes.Any(p => Math.Abs((point - p.Origin).DotProduct(p.Normal.Normalize())) < DoubleUtilities.Tolerance))
                     continue;
                 yield return Tuple.Create(element, transform, placed, point, intersectionLine);
             }

@@ -28,7 +28,7 @@ namespace LorreLia.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasur
 
         public IEnumerable<Autodesk.Revit.DB.Dimension> Measure(Element item)
         {
-            IList<Autodesk.Revit.DB.Dimension> dimensionsM = null;
+            IList<Autodesk.Revit.DB.Dimension> dimensions = null;
             // A null element produces no dimensions, so callers get null back rather than an empty
             // list.
             if (item is object)
@@ -48,9 +48,9 @@ namespace LorreLia.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasur
                 // dimensions are created during MeasureElement.
                 measurer.Dimensioner.DimensionType = _dimensionTypeProvider.GetDimensionType(_measurementRule.DimensionType.Id);
                 // _view is passed even when it is null.
-                dimensionsM = measurer.MeasureElement(item,_measurementRule, _view);
+                dimensions = measurer.MeasureElement(item,_measurementRule, _view);
             }
-            return dimensionsM;
+            return dimensions;
         }
     }
 }
