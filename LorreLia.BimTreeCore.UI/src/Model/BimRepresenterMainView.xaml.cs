@@ -53,9 +53,9 @@ namespace LorreLia.BimTreeCore.UI.Model
         /// <summary>
         /// Private, so it is reached only through the model's Close event.
         /// </summary>
-        private void CloseView(bool b)
+        private void CloseView(bool dialogResult)
         {
-            DialogResult = b;
+            DialogResult = dialogResult;
             ((BimRepresenterModel)DataContext).Close -= CloseView;
             Close();
         }

@@ -46,11 +46,11 @@ namespace LorreLia.BimTreeCore.UI.ParametersSelection
             vm.CloseView(true);
         }
 
-        public void CloseView(bool b)
+        public void CloseView(bool dialogResult)
         {
             // Needs the window shown with ShowDialog, or WPF throws. Close raises Closing again,
             // so the handler is detached first.
-            DialogResult = b;
+            DialogResult = dialogResult;
             ((ViewModelBase)DataContext).Close -= CloseView;
             Close();
         }

@@ -40,9 +40,9 @@ namespace LorreLia.BimTreeCore.UI.TreeOrganizerViews
       currentVM.CloseView(true);
     }
 
-    public void CloseView(bool b)
+    public void CloseView(bool dialogResult)
     {
-      DialogResult = b;
+      DialogResult = dialogResult;
       ((ViewModelBase)DataContext).Close -= CloseView;
       Close();
     }
